@@ -1,0 +1,101 @@
+using System;
+using System.Collections;
+using UnityEngine;
+[Serializable]
+public class MapInfoButton : MonoBehaviour
+{
+	public	Texture[] activatebutton;
+	public	AudioClip pushsound;
+	public	GameObject StageButton;
+	private	PlayStoryScript playstoryscript;
+	public	bool buttonmap = true;
+	public	bool confirmbutton = true;
+	public	bool cancelbutton;
+	public	bool genericcancel;
+	public	GameObject cancelobject;
+	public virtual void Start ()
+	{
+	}
+	
+	public virtual void Update ()
+	{
+		bool Yes = true;
+		if(guiTexture.enabled == Yes)
+		{
+			if(Input.touchCount > 0){
+			    for(int i = 0; i < Input.touchCount; i++){
+					Touch touch = Input.GetTouch(i);
+					if( touch.phase == TouchPhase.Began && guiTexture.HitTest( touch.position))
+						StartCoroutine(TransitionScene());
+			    }
+			}
+		}	
+			
+	}
+	
+	public virtual void OnMouseDown ()
+	{
+		StartCoroutine(TransitionScene());
+	}
+	
+	/// <summary>
+	/// Only the pressed flash and the generic cancel run here; sounds and the fade are in Main.
+	/// </summary>
+	public virtual IEnumerator TransitionScene ()
+	{
+		gameObject.guiTexture.texture = activatebutton[1];
+		yield return new WaitForSeconds(0.1f);
+		gameObject.guiTexture.texture = activatebutton[0];
+		if(genericcancel)
+			cancelobject.SetActive(false);
+	}
+	
+	public virtual void FadeAudio ()
+	{
+	}
+	
+	/// <summary>
+	/// Main is a coroutine here, unlike the empty Main methods on the other scripts.
+	/// </summary>
+	public virtual IEnumerator Main ()
+	{
+		if(buttonmap == true)
+		{
+			if(confirmbutton == true)
+				AudioSource.PlayClipAtPoint(pushsound, transform.position);
+			// The cancel branch closes the popup, yet the fade below and the stage load still
+			// follow.
+			if(cancelbutton)
+			{
+				AudioSource.PlayClipAtPoint(pushsound, transform.position);
+				playstoryscript = (PlayStoryScript)StageButton.GetComponent("PlayStoryScript");
+				playstoryscript.Cancel();
+			}
+			// Drops the volume 0.1 every 0.25 s: from 0.9 to 0 takes 2.25 s, then the stage loads.
+			AudioListener.volume = 0.9f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.8f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.7f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.6f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.5f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.4f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.3f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.2f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0.1f;
+			yield return new WaitForSeconds(0.25f);
+			AudioListener.volume = 0;
+			// StartCoroutine runs on this button, so destroying it before the load ends the stage
+			// coroutine.
+			playstoryscript = (PlayStoryScript)StageButton.GetComponent("PlayStoryScript");
+			StartCoroutine(playstoryscript.GoNextStage());
+		}
+	}
+	
+}

@@ -1,0 +1,83 @@
+using System;
+using UnityScript.Lang;
+using UnityEngine;
+
+#pragma warning disable 168
+#pragma warning disable 219
+[Serializable]
+public class Raycast : MonoBehaviour
+{
+    public Raycast()
+    {
+    }
+    
+    public virtual void Start()
+    {
+        this.writeThis.text = this.selected.ToString();
+        return;
+    }
+    
+    public virtual void Update()
+    {
+        if (!(this.cooldown <= 0))
+            this.cooldown -= Time.deltaTime;
+        if (!(this.changeCooldown <= 0))
+            this.changeCooldown -= Time.deltaTime;
+        var
+        ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        if (Physics.Raycast(ray, out this.hit))
+        {
+            this.moveThis.transform.position = this.hit.point;
+            if (Input.GetMouseButton(0) && !(this.cooldown > 0))
+            {
+                UnityEngine.Object.Instantiate(this.createThis[this.selected], this.moveThis.transform.position, this.moveThis.transform.rotation);
+                this.cooldown = 0.1f;
+            }
+        }
+        if (Input.GetKeyDown("space") && !(this.changeCooldown > 0))
+        {
+            this.selected++;
+            if (this.selected > Extensions.get_length(this.createThis) - 1)
+                this.selected = 0;
+            this.writeThis.text = this.selected.ToString();
+            this.changeCooldown = 0.1f;
+        }
+        if (Input.GetKeyDown(KeyCode.UpArrow) && !(this.changeCooldown > 0))
+        {
+            this.selected++;
+            if (this.selected > Extensions.get_length(this.createThis) - 1)
+                this.selected = 0;
+            this.writeThis.text = this.selected.ToString();
+            this.changeCooldown = 0.1f;
+        }
+        if (Input.GetKeyDown(KeyCode.DownArrow) && !(this.changeCooldown > 0))
+        {
+            this.selected--;
+            if (this.selected < 0)
+                this.selected = Extensions.get_length(this.createThis) - 1;
+            this.writeThis.text = this.selected.ToString();
+            this.changeCooldown = 0.1f;
+        }
+        return;
+    }
+    
+    public virtual void Main()
+    {
+    }
+    
+    public GameObject moveThis;
+    
+    public RaycastHit hit;
+    
+    public GameObject[] createThis;
+    
+    public float cooldown;
+    
+    public float changeCooldown;
+    
+    public int selected;
+    
+    public GUIText writeThis;
+    
+    private float rndNr;
+}

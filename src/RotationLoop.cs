@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class RotationLoop : MonoBehaviour
+{
+	/// <summary>
+	/// Defaults: spin 1 degree per second about y, with rotation on.
+	/// </summary>
+	public RotationLoop()
+	{
+		this.yaxis = 1;
+		this.rotatefunction = true;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = this.rotatefunction;
+		if (flag)
+		{
+			// yaxis is in degrees per second, scaled by frame time.
+			this.transform.Rotate(new Vector3((float)0, this.yaxis, (float)0) * Time.deltaTime);
+		}
+	}
+
+	/// <summary>
+	/// Hides the object only when disablefunction is set in the inspector. Otherwise the call does
+	/// nothing.
+	/// </summary>
+	public virtual void DisablePopup()
+	{
+		bool flag = this.disablefunction;
+		if (flag)
+		{
+			this.gameObject.SetActive(false);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	public int yaxis;
+
+	public bool rotatefunction;
+
+	public bool disablefunction;
+}

@@ -1,0 +1,117 @@
+using System;
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// A popup whose text rises and fades. It hides itself about 1.5 seconds after its x scale is at
+/// least 0.5.
+/// </summary>
+[Serializable]
+public class ScaleObject : MonoBehaviour
+{
+	public ScaleObject()
+	{
+		this.minvalue = 0.3f;
+		this.maxvalue = 3f;
+	}
+
+	public virtual void Update()
+	{
+		bool flag = this.startscale == true;
+		if (flag)
+		{
+			// While active, the popup rises 0.05 units per second and the text loses 0.5 alpha per
+			// second, so it fades out in 2 seconds.
+			float y = this.transform.position.y + Time.deltaTime / 20;
+			Vector3 position = this.transform.position;
+			float y2;
+			position.y = (y2 = y);
+			Vector3 vector;
+			this.transform.position = (vector = position);
+			float a = this.TextChild01.guiText.color.a - Time.deltaTime / 2;
+			Color color = this.TextChild01.guiText.color;
+			float a2;
+			color.a = (a2 = a);
+			Color color2;
+			this.TextChild01.guiText.color = (color2 = color);
+		}
+		// This is checked every frame, not once. While the scale stays at 0.5 or more, a new
+		// StopAwhile coroutine starts each frame.
+		bool flag2 = this.transform.localScale.x >= 0.5f;
+		if (flag2)
+		{
+			this.StartCoroutine_Auto(this.StopAwhile());
+		}
+	}
+
+	/// <summary>
+	/// Resets the popup to full opacity at y 0.72 and starts the rise and fade.
+	/// </summary>
+	public virtual void StartScale()
+	{
+		int a = 1;
+		Color color = this.TextChild01.guiText.color;
+		float a2;
+		color.a = (a2 = a);
+		Color color2;
+		this.TextChild01.guiText.color = (color2 = color);
+		float y = 0.72f;
+		Vector3 position = this.transform.position;
+		float y2;
+		position.y = (y2 = y);
+		Vector3 vector;
+		this.transform.position = (vector = position);
+		this.gameObject.SetActive(true);
+		this.startscale = true;
+	}
+
+	/// <summary>
+	/// Shows the popup at the same height without rising or fading.
+	/// </summary>
+	public virtual void ShowElementStats()
+	{
+		float y = 0.72f;
+		Vector3 position = this.transform.position;
+		float y2;
+		position.y = (y2 = y);
+		Vector3 vector;
+		this.transform.position = (vector = position);
+		this.gameObject.SetActive(true);
+		this.startscale = false;
+	}
+
+	public virtual IEnumerator StopAwhile()
+	{
+
+		this.startscale = false;
+		yield return new WaitForSeconds(1.3f);
+		this.endscale = true;
+		yield return new WaitForSeconds(0.2f);
+		this.gameObject.SetActive(false);
+	}
+
+	public virtual void Main()
+	{
+	}
+
+	public float rate;
+
+	public float midScale;
+
+	public float ratio;
+
+	public float minvalue;
+
+	public float maxvalue;
+
+	public bool startscale;
+
+	public bool endscale;
+
+	public GameObject TextChild01;
+
+	private int i;
+
+	private Vector3 scale;
+}

@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 168
+#pragma warning disable 219
+[Serializable]
+public class moveThis : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        this.transform.Translate(new Vector3(this.translationSpeedX, this.translationSpeedY, this.translationSpeedZ) * Time.deltaTime);
+        return;
+    }
+    
+    public moveThis()
+    {
+        this.translationSpeedY = 1;
+    }
+    
+    public virtual void Main()
+    {
+    }
+    
+    public float translationSpeedX;
+    
+    public float translationSpeedY;
+    
+    public float translationSpeedZ;
+}
