@@ -40,7 +40,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelf = true;
+		public bool activeSelf { get; internal set; } = true;
 		internal bool inScene;
 		internal bool kept;
 		public string tag = "Untagged";

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -38,14 +39,14 @@ namespace Game.Tests
 			return Add(name, x, y, z).AddComponent<T>();
 		}
 
-		/// <summary>The save record as the inspector sizes its arrays, beside ChaStats.</summary>
+		/// <summary>The save record as the inspector sizes and fills its arrays, beside ChaStats.</summary>
 		protected static StoreData AddStore(bool enableGameData = false)
 		{
 			StoreData store = Add<StoreData>("xmlstorage");
 			store.slot = new string[6];
-			store.weapon = new string[73];
+			store.weapon = Enumerable.Repeat("locked", 73).ToArray();
 			store.exp = new int[73];
-			store.stage = new string[61];
+			store.stage = Enumerable.Repeat("locked", 61).ToArray();
 			store.usedID = new int[3];
 			store.weaponprice = new int[72];
 			store.EnableGameData = enableGameData;
