@@ -96,6 +96,7 @@ public class SlotEquip : MonoBehaviour
     	weaponID = storedata.usedID[SlotNumber - 1];
     	weaponname = storedata.slot[SlotNumber - 1];
     	buttonsave.slotname[SlotNumber - 1] = weaponname;
+    	buttonsave.slotID[SlotNumber - 1] = weaponID;
     	equipedweapon = GameObject.Find(weaponname);
     	yield return new WaitForSeconds(0.1f);
     	

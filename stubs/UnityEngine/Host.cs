@@ -315,15 +315,16 @@ namespace UnityEngine
 		{
 			List<Collider> all = Colliders().ToList();
 			HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
-			foreach (Collider trigger in all.Where(c => c.isTrigger))
-				foreach (Collider other in all)
-					if (other.gameObject != trigger.gameObject && trigger.Overlaps(other))
-					{
-						now.Add((trigger, other));
-						if (touching.Contains((trigger, other))) continue;
-						Message(trigger.gameObject, "OnTriggerEnter", other);
-						Message(other.gameObject, "OnTriggerEnter", trigger);
-					}
+			for (int i = 0; i < all.Count; i++)
+				for (int j = i + 1; j < all.Count; j++)
+				{
+					Collider a = all[i], b = all[j];
+					if (!(a.isTrigger || b.isTrigger) || a.gameObject == b.gameObject || !a.Overlaps(b)) continue;
+					now.Add((a, b));
+					if (touching.Contains((a, b)) || touching.Contains((b, a))) continue;
+					Message(a.gameObject, "OnTriggerEnter", b);
+					Message(b.gameObject, "OnTriggerEnter", a);
+				}
 			touching.Clear();
 			touching.UnionWith(now);
 		}
