@@ -7,6 +7,9 @@ public class SortingAsset : MonoBehaviour
 {	
 	void Start ()
 	{
+		StartCoroutine(DetectCha());
+		StartCoroutine(DetectChaCard());
+		StartCoroutine(DetectChaText());
 	}
 
 	public GameObject[] chaholder;
