@@ -44,7 +44,7 @@ namespace UnityEngine
 		public static readonly List<string> urlsOpened = new List<string>();
 		public static readonly List<AudioClip> clipsPlayed = new List<AudioClip>();
 		public static readonly List<string> buttonsDrawn = new List<string>();
-		/// <summary>Writes each log line to the console as it comes.</summary>
+		/// <summary>Writes each log line to the console as it comes, after the game time.</summary>
 		public static bool echo;
 		public const float FrameTime = 0.02f;
 
@@ -249,7 +249,7 @@ namespace UnityEngine
 		internal static void Record(string line)
 		{
 			log.Add(line);
-			if (echo) Console.WriteLine(line);
+			if (echo) Console.WriteLine("[" + Time.time.ToString("0.00") + "] " + line);
 		}
 
 		// ---- coroutines ----
