@@ -48,7 +48,8 @@ namespace UnityEngine
 		public static bool echo;
 		public const float FrameTime = 0.02f;
 
-		/// <summary>An empty scene at time 0, saving under saveFolder, with Random seeded 0.</summary>
+		/// <summary>An empty scene at time 0, saving under folder, with Random seeded 0 and the scripts'
+		/// static fields cleared, as a fresh start of the game has them.</summary>
 		public static void Reset(string folder)
 		{
 			foreach (GameObject go in scene) go.destroyed = true;
@@ -76,6 +77,10 @@ namespace UnityEngine
 			Input.keys.Clear();
 			GUI.pressed = null;
 			Seed(0);
+			foreach (Type t in AppDomain.CurrentDomain.GetAssemblies().Where(a => a.GetReferencedAssemblies().Any(n => n.Name == "UnityEngine"))
+				.SelectMany(a => a.GetTypes()).Where(t => t.IsSubclassOf(typeof(MonoBehaviour))))
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsInitOnly && !f.IsLiteral) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 		}
 
 		public static void Seed(int seed) { Random.source = new System.Random(seed); }
