@@ -167,7 +167,7 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 	}
 
-	public enum Space { World, Self }
+	public enum Space { World }
 
 	public class Transform : Component
 	{
@@ -196,11 +196,9 @@ namespace UnityEngine
 			}
 		}
 
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-		public void Translate(Vector3 translation, Space relativeTo)
-		{
-			position = position + (relativeTo == Space.World ? translation : Quaternion.Apply(rotation, translation));
-		}
+		/// <summary>Moves along the object's own axes.</summary>
+		public void Translate(Vector3 translation) { position = position + Quaternion.Apply(rotation, translation); }
+		public void Translate(Vector3 translation, Space relativeTo) { position = position + translation; }
 		public void Rotate(Vector3 eulerAngles) { rotation = Quaternion.Multiply(rotation, Quaternion.Euler(eulerAngles)); }
 		public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position); }
 	}
