@@ -31,8 +31,9 @@ static class Program
 		Console.WriteLine((existed ? "Loaded " : "Wrote ") + Path.Combine(Application.persistentDataPath, "SaveData.xml"));
 		Console.WriteLine("Gold: " + store.gold);
 		Console.WriteLine("Team: " + string.Join(", ", store.slot.Take(3)));
-		Console.WriteLine("Monsters unlocked: " + store.monsCount + " of 72");
-		Console.WriteLine("Stages unlocked: " + store.mapsCount + " of 61");
+		// As the game's progress screen counts them: entry 0 of each list is no monster or stage.
+		Console.WriteLine("Monsters unlocked: " + (store.monsCount - 1) + " of 72");
+		Console.WriteLine("Stages unlocked: " + (store.mapsCount - 1) + " of 60");
 		foreach (Exception e in Host.errors) Console.Error.WriteLine(e);
 		return Host.errors.Count == 0 ? 0 : 1;
 	}

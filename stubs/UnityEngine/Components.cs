@@ -72,7 +72,8 @@ namespace UnityEngine
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Host.clipsPlayed.Add(clip); }
+		/// <summary>A one-shot sound at a point: it has no state to keep, so nothing remains of it.</summary>
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 	}
 
 	public static class AudioListener

@@ -42,8 +42,6 @@ namespace UnityEngine
 		public static readonly List<Exception> errors = new List<Exception>();
 		public static readonly List<string> levelsLoaded = new List<string>();
 		public static readonly List<string> urlsOpened = new List<string>();
-		public static readonly List<AudioClip> clipsPlayed = new List<AudioClip>();
-		public static readonly List<string> buttonsDrawn = new List<string>();
 		/// <summary>Writes each log line to the console as it comes, after the game time.</summary>
 		public static bool echo;
 		public const float FrameTime = 0.02f;
@@ -62,8 +60,6 @@ namespace UnityEngine
 			errors.Clear();
 			levelsLoaded.Clear();
 			urlsOpened.Clear();
-			clipsPlayed.Clear();
-			buttonsDrawn.Clear();
 			saveFolder = folder;
 			levelToLoad = null;
 			mouseTarget = null;
@@ -115,14 +111,6 @@ namespace UnityEngine
 				return new Vector3(r.x + r.width / 2, r.y + r.height / 2, 0);
 			}
 			return Camera.main.WorldToScreenPoint(go.transform.position);
-		}
-
-		/// <summary>A touch that begins on the object, for one frame, then a frame with no touch.</summary>
-		public static void Tap(GameObject go)
-		{
-			Touch(TouchPhase.Began, ScreenPoint(go));
-			Step();
-			Step();
 		}
 
 		/// <summary>A mouse press on the object for one frame, then the release.</summary>

@@ -90,7 +90,6 @@ namespace UnityEngine
 		/// several share the label).</summary>
 		public static bool Button(Rect position, string text)
 		{
-			Host.buttonsDrawn.Add(text);
 			return text == pressed && seen++ == pressedIndex;
 		}
 	}

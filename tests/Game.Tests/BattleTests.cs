@@ -67,6 +67,7 @@ namespace Game.Tests
 			CardClick neith = Card(2);
 			int n = rollButton.randomNumber;
 			Assert.Equal(n, rollCount.DiceNumber01);
+			Assert.Same(rollCount.DiceIcon[n - 1], rollCount.DiceObjectSlot[0].renderer.material.GetTexture("_MainTex"));
 			Assert.True(neith.HitChance > neith.MissChance);
 			int damage = (int)((18 * (n / 5f) + 18) * 0.5f);
 			Assert.Equal(damage, neith.chadamage);
