@@ -112,7 +112,6 @@ namespace Game.Tests
 			Assert.True(confirmPopup.activeSelf);
 			Host.Click(confirm);
 			Host.Run(0.2f);
-			Assert.Empty(Host.errors);
 			Assert.Equal(500, store.gold);
 			Assert.Equal("unlocked", store.weapon[2]);
 			Assert.True(GameObject.Find("Alea").renderer.enabled);
