@@ -69,8 +69,8 @@ public class ButtonSave : MonoBehaviour
         }
         
         /// <summary>
-        /// Each slot is judged on its own, so with three slots one check can start a transition
-        /// while another shows the popup.
+        /// The first empty slot shows the popup and stops the check; the transition starts once,
+        /// after the last slot is found filled.
         /// </summary>
         public virtual void CheckStatus()
         {
@@ -85,13 +85,13 @@ public class ButtonSave : MonoBehaviour
                                 tempparentpopup.SetActive(false);
                                 
                                 SlotNoWeapon();
+                                return;
                         }
                         else if (slotequip.SlotTotal == 1){
                                 gameObject.SetActive(true);
                         
-                                // A coroutine starts for each filled slot, so the save and scene
-                                // load can run more than once per press.
-                                StartCoroutine(TransitionScene());
+                                if (i == slotobject.Length - 1)
+                                        StartCoroutine(TransitionScene());
                         }
 
                 }

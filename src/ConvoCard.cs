@@ -34,7 +34,8 @@ public class ConvoCard : MonoBehaviour {
 		enemyattack = (GameObject.Find("Enemy").GetComponent("enemyAttack") as enemyAttack);
 		ID = enemyattack.StageNumber;
 		// The short wait before filling the dialogue lets other objects finish their own Start
-		// before the first line is shown.
+		// before the first line is shown; taps wait until then.
+		lockdelay = true;
 		yield return new WaitForSeconds(0.1f);
 		///////survival tutorial
 		if (!EndChat){
@@ -156,8 +157,10 @@ public class ConvoCard : MonoBehaviour {
 	
 	public virtual IEnumerator SendInfo ()
 	{
-		// Once every line has been shown, the next tap ends the chat instead of advancing.
+		// Once every line has been shown, the next tap ends the chat instead of advancing, and
+		// lockdelay stays set so later taps cannot end it again.
 		if (clickcount == dialogue.Length) {
+			lockdelay = true;
 			if (!EndChat) {
 				yield return new WaitForSeconds(0.1f);
 				transasset = (GameObject.Find("ChaCards").GetComponent("TransAsset") as TransAsset);

@@ -39,6 +39,8 @@ public class DialogueScript : MonoBehaviour {
 		// The stage number picks which branch fills the arrays. A value outside 1 to 60 matches no
 		// branch, so dialogue and imagetexture keep whatever the Inspector set for them.
 		ID = enemyattack.StageNumber;
+		// Taps wait until the first line is shown.
+		lockdelay = true;
 		yield return new WaitForSeconds(0.1f);
 		// Before-battle talk. Every branch must fill dialogue and imagetexture to the same length,
 		// because SendInfo reads both arrays at the same index.
@@ -1199,8 +1201,8 @@ public class DialogueScript : MonoBehaviour {
 			// Stops here so that showing a line never also runs the ending steps below.
 			yield break;
 		}
-		// The ending path. lockdelay is not set here, so a tap during the 0.1 second wait can
-		// start a second ending pass, and OpenDoor would run again.
+		// The ending path. lockdelay stays set from here on, so later taps cannot run it again.
+		lockdelay = true;
 		if (!EndChat) {
 			yield return new WaitForSeconds(0.1f);
 			// Opens the panel with the creature cards for the coming battle. Needs an object named

@@ -25,9 +25,10 @@ public class DragStuff : MonoBehaviour
 		movement = false;
 	}
 	/// <summary>
-	/// Touch is read in FixedUpdate, so deltaY times Time.deltaTime uses the fixed step.
+	/// Touch is read once per frame, so each touch delta is applied once, scaled by the frame's
+	/// Time.deltaTime.
 	/// </summary>
-	void FixedUpdate()
+	void Update()
 	{
 		// if touch screen is detected then run the code
 		if (Input.touchCount > 0)
@@ -65,6 +66,8 @@ public class DragStuff : MonoBehaviour
 		{
 		if(movement)
 		boostlimit = boostlimit + Time.deltaTime;
+		else
+		countdown = 0;
 		
 		// After one second with no touch the drag state resets and the next touch waits the 0.15
 		// seconds again.

@@ -98,19 +98,19 @@ public class EggButtonControl : MonoBehaviour {
 
 	public virtual void EggCount() {
 		Debug.Log("egg count function");
-		// Buttons 01, 04 and 05 hide at zero or below, while 02 and 03 hide only at exactly zero.
+		// Each button hides once its count is zero or below.
 		if (eggamount.Egg01 <= 0) {
 			Vector3 position01 = GameObject.Find("ButtonRoll01").transform.position;
 			position01.y = -1;
 			GameObject.Find("ButtonRoll01").transform.position = position01;
 			Debug.Log("if working");
 		}
-		if (eggamount.Egg02 == 0) {
+		if (eggamount.Egg02 <= 0) {
 			Vector3 position02 = GameObject.Find("ButtonRoll02").transform.position;
 			position02.y = -1;
 			GameObject.Find("ButtonRoll02").transform.position = position02;
 		}
-		if (eggamount.Egg03 == 0) {
+		if (eggamount.Egg03 <= 0) {
 			Vector3 position03 = GameObject.Find("ButtonRoll03").transform.position;
 			position03.y = -1;
 			GameObject.Find("ButtonRoll03").transform.position = position03;

@@ -37,11 +37,11 @@ public class LevelCounter : MonoBehaviour
         i = 1;
         while (i < Extensions.get_length(this.Level))
         {
-            if (this.CurrentExp >= this.ExpValue[4])
+            if (this.CurrentExp >= this.ExpValue[5])
                 Debug.Log("LEVEL CAPPED");
             else
             {
-                if (this.CurrentExp >= this.ExpValue[i] && this.CurrentExp <= this.ExpValue[i + 1])
+                if (this.CurrentExp >= this.ExpValue[i] && this.CurrentExp < this.ExpValue[i + 1])
                     Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("you are now level ", this.Level[i]), " Power is "), this.Power[i]));
             }
             i++;

@@ -39,13 +39,15 @@ public class MapInfoButton : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only the pressed flash and the generic cancel run here; sounds and the fade are in Main.
+	/// The pressed flash, then the sounds and the fade or cancel in StageAction, and the generic
+	/// cancel.
 	/// </summary>
 	public virtual IEnumerator TransitionScene ()
 	{
 		gameObject.guiTexture.texture = activatebutton[1];
 		yield return new WaitForSeconds(0.1f);
 		gameObject.guiTexture.texture = activatebutton[0];
+		StartCoroutine(StageAction());
 		if(genericcancel)
 			cancelobject.SetActive(false);
 	}
@@ -55,21 +57,21 @@ public class MapInfoButton : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Main is a coroutine here, unlike the empty Main methods on the other scripts.
+	/// Runs on a press, from TransitionScene.
 	/// </summary>
-	public virtual IEnumerator Main ()
+	public virtual IEnumerator StageAction ()
 	{
 		if(buttonmap == true)
 		{
 			if(confirmbutton == true)
 				AudioSource.PlayClipAtPoint(pushsound, transform.position);
-			// The cancel branch closes the popup, yet the fade below and the stage load still
-			// follow.
+			// The cancel branch closes the popup and ends here, before the fade and the stage load.
 			if(cancelbutton)
 			{
 				AudioSource.PlayClipAtPoint(pushsound, transform.position);
 				playstoryscript = (PlayStoryScript)StageButton.GetComponent("PlayStoryScript");
 				playstoryscript.Cancel();
+				yield break;
 			}
 			// Drops the volume 0.1 every 0.25 s: from 0.9 to 0 takes 2.25 s, then the stage loads.
 			AudioListener.volume = 0.9f;

@@ -55,9 +55,9 @@ public class NextDetect : MonoBehaviour
 	}
 	 
 	/// <summary>
-	/// Touch is polled here, so it runs at physics rate rather than once per frame.
+	/// Touch is polled here, once per frame.
 	/// </summary>
-	public void FixedUpdate (){
+	public void Update (){
 		bool t= true;
 		if(Input.touchCount > 0)
          	CharacterActivated();
@@ -99,15 +99,14 @@ public class NextDetect : MonoBehaviour
 		for (int i=0; i<Input.touchCount; i++) {
 			Touch t = Input.GetTouch(i);	
 		
-               // The position used is Input.mousePosition, not t.position; each touch only
-               // supplies its phase.
-               if (t.phase == TouchPhase.Moved && Physics.Raycast(Camera.main.ScreenPointToRay (Input.mousePosition), out hit)){
+               // The moving touch's own position is used.
+               if (t.phase == TouchPhase.Moved && Physics.Raycast(Camera.main.ScreenPointToRay (t.position), out hit)){
 					Vector3 screenPos;                      
                		if(!weaponbox){
         				// Platforms follow the pointer sideways only: y is fixed at Screen.height
         				// / platformposition, depth 10. Height 800 and platformposition 5 give y =
         				// 160.
-        				screenPos = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y * 0 +
+        				screenPos = Camera.main.ScreenToWorldPoint(new Vector3(t.position.x, t.position.y * 0 +
         				   Screen.height/platformposition, 10));
         					aimplatform.transform.position = screenPos;
         					
@@ -117,7 +116,7 @@ public class NextDetect : MonoBehaviour
         			Vector3 screenPos2;
         			// Locked weapons stay put; unlocked ones follow the pointer at depth 8.5.
         			if(weaponbox == x && !weaponlocked){
-        				screenPos2 = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 8.5f));
+        				screenPos2 = Camera.main.ScreenToWorldPoint(new Vector3(t.position.x, t.position.y, 8.5f));
         				aimplatform.transform.position = screenPos2;
         		}
         		

@@ -16,7 +16,7 @@ public class NextSceneScript : MonoBehaviour
 	 
 	 
 	 
-	public void FixedUpdate (){
+	public void Update (){
          if(guiTexture.enabled == true && Input.touchCount > 0){
          for (int i=0; i<Input.touchCount; i++) {
 			Touch t = Input.GetTouch(i);

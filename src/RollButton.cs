@@ -288,7 +288,8 @@ public class RollButton : MonoBehaviour
 		lockroll = false;
 		for (int i = 0; i < AllCards.Length; i++)
 		{
-			allcardclick = (CardClick) AllCards[i].GetComponent("CardClick");
+			// A local, so a roll started during the wait cannot change which card is released.
+			CardClick allcardclick = (CardClick) AllCards[i].GetComponent("CardClick");
 			yield return new WaitForSeconds(1);
 			allcardclick.lockcard = false;
 			Debug.Log("release locked card");

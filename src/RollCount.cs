@@ -48,9 +48,8 @@ public class RollCount : MonoBehaviour
             color.a = (a2 = a);
             Color color2;
             this.DiceObjectIcon[3].guiTexture.color = (color2 = color);
-            // The alpha is compared for exact equality with zero, so fading stays true until the
-            // colour reports exactly 0.
-            bool flag = this.DiceObjectIcon[3].guiTexture.color.a == 0;
+            // Fading ends once the alpha reaches or passes zero.
+            bool flag = this.DiceObjectIcon[3].guiTexture.color.a <= 0;
             if (flag)
             {
                 this.fading = false;
@@ -133,8 +132,7 @@ public class RollCount : MonoBehaviour
             }
         }
         // maxEnergy falls by one per second. When it reaches zero the ComboParticle template is
-        // deactivated. particleshrink is never cleared here, so the same clamp and deactivation
-        // run on every later frame.
+        // deactivated and the shrink ends; ResetGuiImage gives the line its energy back.
         if (this.particleshrink)
         {
             this.ParticleLine.particleEmitter.maxEnergy = this.ParticleLine.particleEmitter.maxEnergy - Time.deltaTime;
@@ -143,6 +141,7 @@ public class RollCount : MonoBehaviour
             {
                 this.ParticleLine.particleEmitter.maxEnergy = 0;
                 this.ComboParticle.SetActive(false);
+                this.particleshrink = false;
             }
         }
     }
@@ -403,7 +402,7 @@ public class RollCount : MonoBehaviour
     /// <summary>
     /// Runs alongside ComboReading. After 3 seconds every slot shows DiceIcon[6], so the array
     /// needs at least seven textures, with index 6 as the blank face. The slots return to their
-    /// resting heights 5 seconds after that.
+    /// resting heights, and the line to its energy of 3, 5 seconds after that.
     /// </summary>
     public virtual IEnumerator ResetGuiImage()
     {
@@ -426,6 +425,7 @@ public class RollCount : MonoBehaviour
         localPosition2.y = (y4 = y3);
         Vector3 vector2;
         this.DiceObjectSlot[2].transform.localPosition = (vector2 = localPosition2);
+        this.ParticleLine.particleEmitter.maxEnergy = 3;
     }
 
     public virtual void Main()

@@ -36,11 +36,11 @@ public class ScaleObject : MonoBehaviour
 			Color color2;
 			this.TextChild01.guiText.color = (color2 = color);
 		}
-		// This is checked every frame, not once. While the scale stays at 0.5 or more, a new
-		// StopAwhile coroutine starts each frame.
-		bool flag2 = this.transform.localScale.x >= 0.5f;
+		// Once the scale is at 0.5 or more, one StopAwhile starts for each time the popup is shown.
+		bool flag2 = this.transform.localScale.x >= 0.5f && !this.stopping;
 		if (flag2)
 		{
+			this.stopping = true;
 			this.StartCoroutine_Auto(this.StopAwhile());
 		}
 	}
@@ -64,6 +64,7 @@ public class ScaleObject : MonoBehaviour
 		this.transform.position = (vector = position);
 		this.gameObject.SetActive(true);
 		this.startscale = true;
+		this.stopping = false;
 	}
 
 	/// <summary>
@@ -79,6 +80,7 @@ public class ScaleObject : MonoBehaviour
 		this.transform.position = (vector = position);
 		this.gameObject.SetActive(true);
 		this.startscale = false;
+		this.stopping = false;
 	}
 
 	public virtual IEnumerator StopAwhile()
@@ -112,6 +114,8 @@ public class ScaleObject : MonoBehaviour
 	public GameObject TextChild01;
 
 	private int i;
+
+	private bool stopping;
 
 	private Vector3 scale;
 }

@@ -82,12 +82,15 @@ void OnGUI()
 
 public void BackToStartPos () 
 {
-// This local shadows the field, so the door is only moved to CloseLocation on x and the fields
-// stay unchanged.
+// This local shadows the field, so the door is moved to CloseLocation on its moving axis, in local
+// space as Update clamps it, and the fields stay unchanged.
 float OpenLocation = CloseLocation;
-				Vector3 position = gameObject.transform.position;
+				Vector3 position = gameObject.transform.localPosition;
+				if(xdirection)
 				position.x = OpenLocation;
-				gameObject.transform.position = position;
+				if(ydirection)
+				position.y = OpenLocation;
+				gameObject.transform.localPosition = position;
 	Active = false;
 }
 

@@ -265,14 +265,12 @@ public IEnumerator bossdeducthealth(int chadamage)
 	{
 		AttackCount = AttackCount + 1;
 
-		// Equality, not >=: AttackCount goes back to 0 only at the end of Attack, so a turn
-		// counted after ReshuffleCard lowers the limit below the current count will never trigger
-		// an attack.
-		if(AttackCount == AttackCountLimit)
+		// At or past the limit: a turn counted after ReshuffleCard lowers the limit below the
+		// current count still triggers an attack.
+		if(AttackCount >= AttackCountLimit)
 		{
-			// The 4-second wait happens inside this coroutine, and AttackCount stays at the limit
-			// until Attack finishes, so more player turns during that time push it past the limit
-			// without starting another attack.
+			// The 4-second wait happens inside this coroutine; Attack does nothing if the boss died
+			// during it.
 			yield return new WaitForSeconds(3);
 			indicator.transform.position = bosspivot.transform.position ;
 			yield return new WaitForSeconds(1);
@@ -335,11 +333,10 @@ public IEnumerator EndGame()
 	transasset2 = GameObject.Find("DialogueEnd").GetComponent<TransAsset>();
 	StartCoroutine( transasset2.OpenDoor () );
 
-	// unlock next stage
+	// unlock next stage; the last stage has none after it
 	storedata = GameObject.Find("xmlstorage").GetComponent<StoreData>();
-	// This assumes the stage array has an entry after StageNumber; for the last stage it goes past
-	// the end of the array.
-	storedata.stage[StageNumber + 1] = "unlocked" ;
+	if(StageNumber + 1 < storedata.stage.Length)
+		storedata.stage[StageNumber + 1] = "unlocked" ;
 	storedata.SaveStage();
 }
 
@@ -374,7 +371,7 @@ public IEnumerator BossAbnormalStatus(int n)
 	{
 		AttackCount = AttackCount + 1;
 
-		if(AttackCount == AttackCountLimit)
+		if(AttackCount >= AttackCountLimit)
 		{
 			yield return new WaitForSeconds(3);
 			indicator.transform.position = bosspivot.transform.position ;
@@ -390,7 +387,7 @@ public IEnumerator BossEvadeHit()
 	{
 		AttackCount = AttackCount + 1;
 
-		if(AttackCount == AttackCountLimit)
+		if(AttackCount >= AttackCountLimit)
 		{
 			yield return new WaitForSeconds(3);
 			indicator.transform.position = bosspivot.transform.position ;
@@ -402,6 +399,8 @@ public IEnumerator BossEvadeHit()
 
 public IEnumerator Attack()
 {
+	if(bossdeath)
+		yield break;
 	if(BadLuckCurse){
 		// Bad Luck forces the lowest roll, which gives the smallest damage multiplier (1.2x) in
 		// damagecard.

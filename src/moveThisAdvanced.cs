@@ -30,11 +30,11 @@ public class moveThisAdvanced : MonoBehaviour
         this.translationSpeedZ += Time.deltaTime * this.forceZ;
         this.dampeningTime += Time.deltaTime;
         this.dampeningTargetAtNextSecond = this.translationSpeedX * this.dampening;
-        this.translationSpeedX = Mathf.Lerp(this.translationSpeedX, this.dampeningTargetAtNextSecond, this.dampeningTime);
+        this.translationSpeedX = Mathf.Lerp(this.translationSpeedX, this.dampeningTargetAtNextSecond, Time.deltaTime);
         this.dampeningTargetAtNextSecond = this.translationSpeedY * this.dampening;
-        this.translationSpeedY = Mathf.Lerp(this.translationSpeedY, this.dampeningTargetAtNextSecond, this.dampeningTime);
+        this.translationSpeedY = Mathf.Lerp(this.translationSpeedY, this.dampeningTargetAtNextSecond, Time.deltaTime);
         this.dampeningTargetAtNextSecond = this.translationSpeedZ * this.dampening;
-        this.translationSpeedZ = Mathf.Lerp(this.translationSpeedZ, this.dampeningTargetAtNextSecond, this.dampeningTime);
+        this.translationSpeedZ = Mathf.Lerp(this.translationSpeedZ, this.dampeningTargetAtNextSecond, Time.deltaTime);
         this.transform.Translate(new Vector3(this.translationSpeedX, this.translationSpeedY, this.translationSpeedZ) * Time.deltaTime);
         this.gravityAdd += this.gravity * Time.deltaTime;
         this.transform.Translate(new Vector3(0, this.gravityAdd, 0) * Time.deltaTime, Space.World);

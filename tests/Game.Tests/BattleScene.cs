@@ -100,7 +100,9 @@ namespace Game.Tests
 			rollCount.ComboParticlePos = Add("ComboParticlePos");
 			rollCount.ComboParticlePos.transform.parent = slots.transform;
 			rollCount.ParticleLine = Add("ParticleLine");
-			rollCount.ParticleLine.AddComponent<ParticleEmitter>().maxSize = 2;
+			ParticleEmitter line = rollCount.ParticleLine.AddComponent<ParticleEmitter>();
+			line.maxSize = 2;
+			line.maxEnergy = 3;
 
 			GameObject boss = Add("Enemy");
 			enemy = boss.AddComponent<enemyAttack>();

@@ -34,6 +34,7 @@ namespace Game.Tests
 			Assert.False(Card(3).usedcard);
 			Host.Run(8);
 			Assert.True(Card(3).usedcard);
+			Assert.Equal(3f, rollCount.ParticleLine.particleEmitter.maxEnergy);
 			Assert.Empty(Host.errors);
 		}
 

@@ -56,13 +56,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void MoveThisAdvancedRisesThenFallsUnderGravity()
+		public void MoveThisAdvancedRisesFallsUnderGravityAndSlowsByItsDampening()
 		{
 			moveThisAdvanced thrown = Add<moveThisAdvanced>("Thrown");
+			moveThisAdvanced damped = Add<moveThisAdvanced>("Damped");
+			damped.gravity = 0;
+			damped.dampening = 0.5f;
 			Host.Run(0.1f);
 			Assert.InRange(thrown.transform.position.y, 0.01f, 0.1f);
 			Host.Run(0.9f);
 			Assert.InRange(thrown.transform.position.y, -4.5f, -3.5f);
+			Host.Run(1);
+			Assert.InRange(damped.translationSpeedY, 0.3f, 0.45f);
 		}
 
 		[Fact]
@@ -296,9 +301,9 @@ namespace Game.Tests
 		}
 
 		[Theory]
-		[InlineData(25, new[] { "you are now level 2 Power is 20" })]
-		[InlineData(20, new[] { "you are now level 1 Power is 10", "you are now level 2 Power is 20" })]
-		[InlineData(45, new[] { "LEVEL CAPPED", "LEVEL CAPPED", "LEVEL CAPPED", "LEVEL CAPPED" })]
+		[InlineData(20, new[] { "you are now level 2 Power is 20" })]
+		[InlineData(45, new[] { "you are now level 4 Power is 40" })]
+		[InlineData(50, new[] { "LEVEL CAPPED", "LEVEL CAPPED", "LEVEL CAPPED", "LEVEL CAPPED" })]
 		public void LevelCounterLogsTheLevelAndPower(int exp, string[] lines)
 		{
 			Add<LevelCounter>("Counter").CurrentExp = exp;

@@ -70,6 +70,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TwoTouchesOnTheLastEggStillHideItsButton()
+		{
+			BuildEggs(new[] { 0, 25, 25.01f, 50, 50.01f, 75, 75.01f, 100 });
+			eggs.Egg02 = 1;
+			buttons[1].ButtonRoll02 = true;
+			Vector3 point = Host.ScreenPoint(buttons[1].gameObject);
+			Touch press = new Touch(TouchPhase.Began, new Vector2(point.x, point.y), new Vector2(0, 0));
+			Host.Touch(press, press);
+			Host.Step();
+			Host.Run(2.2f);
+			Assert.Equal(-1, eggs.Egg02);
+			Assert.Equal(-1f, buttons[1].transform.position.y);
+		}
+
+		[Fact]
 		public void ADrawOutsideEveryRangeShowsNoMonster()
 		{
 			BuildEggs(new float[] { 200, 210, 220, 230, 240, 250, 260, 270 });

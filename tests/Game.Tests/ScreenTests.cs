@@ -64,7 +64,8 @@ namespace Game.Tests
 			Assert.Empty(Host.errors);
 		}
 
-		PlayStoryScript Page(int number, bool confirm)
+		/// <summary>A stage page whose popup holds its Go and Cancel buttons.</summary>
+		PlayStoryScript Page(int number)
 		{
 			Add("Main Camera", 0, 0, -10).AddComponent<Camera>().gameObject.tag = "MainCamera";
 			Add<DragStuff>("slidecontrol").targetItem = Add("StageList");
@@ -72,23 +73,30 @@ namespace Game.Tests
 			page.pagenumber = number;
 			page.stagelockbutton = Textures(3);
 			page.popupmenu = Add("PagePopUp");
-			MapInfoButton info = Button(confirm ? "Go" : "Cancel", 0.5f, 0.9f).AddComponent<MapInfoButton>();
-			info.transform.parent = page.popupmenu.transform;
-			info.StageButton = page.gameObject;
-			info.confirmbutton = confirm;
-			info.cancelbutton = !confirm;
+			foreach (bool confirm in new[] { true, false })
+			{
+				MapInfoButton info = Button(confirm ? "Go" : "Cancel", confirm ? 0.3f : 0.7f, 0.9f).AddComponent<MapInfoButton>();
+				info.transform.parent = page.popupmenu.transform;
+				info.activatebutton = Textures(2);
+				info.StageButton = page.gameObject;
+				info.confirmbutton = confirm;
+				info.cancelbutton = !confirm;
+			}
 			page.popupmenu.SetActive(false);
+			Host.Run(0.1f);
+			Host.Click(page.gameObject);
+			Host.Run(1);
+			Assert.True(page.popupmenu.activeSelf);
+			Assert.Equal(1f, AudioListener.volume);
 			return page;
 		}
 
 		[Fact]
-		public void APagePopUpFadesTheMusicThenLoadsItsStage()
+		public void GoOnAPagePopUpFadesTheMusicThenLoadsItsStage()
 		{
-			PlayStoryScript page = Page(7, true);
-			Host.Run(0.1f);
-			Host.Click(page.gameObject);
+			PlayStoryScript page = Page(7);
+			Host.Click(GameObject.Find("Go"));
 			Host.Run(0.2f);
-			Assert.True(page.popupmenu.activeSelf);
 			Assert.Equal(0.9f, AudioListener.volume);
 			Host.Run(1.1f);
 			Assert.Equal(0.5f, AudioListener.volume, 3);
@@ -98,19 +106,20 @@ namespace Game.Tests
 			Host.Run(0.6f);
 			Assert.Equal(new[] { "PlayPage07" }, Host.levelsLoaded);
 			Assert.Equal(7, PlayStoryScript.currentpagenumber);
+			Assert.Empty(Host.errors);
 		}
 
 		[Fact]
-		public void CancelClosesThePagePopUp()
+		public void CancelClosesThePagePopUpAndKeepsTheMusic()
 		{
-			PlayStoryScript page = Page(12, false);
-			Host.Run(0.1f);
-			Host.Click(page.gameObject);
+			PlayStoryScript page = Page(12);
+			Host.Click(GameObject.Find("Cancel"));
 			Host.Run(3);
 			Assert.False(page.popupmenu.activeSelf);
 			Assert.Same(page.stagelockbutton[0], page.guiTexture.texture);
-			Assert.Equal(0.9f, AudioListener.volume);
+			Assert.Equal(1f, AudioListener.volume);
 			Assert.Empty(Host.levelsLoaded);
+			Assert.Empty(Host.errors);
 		}
 
 		[Fact]

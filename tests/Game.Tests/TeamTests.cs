@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -136,7 +137,8 @@ namespace Game.Tests
 			Host.Click(save.gameObject);
 			Host.Run(0.7f);
 			Assert.False(notEnoughPopup.activeSelf);
-			Assert.Contains("StageSelect", Host.levelsLoaded);
+			Assert.Equal(new[] { "StageSelect" }, Host.levelsLoaded);
+			Assert.Equal(3, Host.log.Count(line => line == "slotname information send"));
 			string saved = File.ReadAllText(SavePath);
 			Assert.Contains("<slot01>" + Arwen + "</slot01><slot02>" + Blair + "</slot02><slot03>" + Sandra + "</slot03>", saved);
 			Assert.Contains("<x>3</x><y>2</y><z>1</z>", saved);
@@ -149,6 +151,8 @@ namespace Game.Tests
 			Drag(GameObject.Find(Arwen), slots[0].gameObject);
 			Host.Click(save.gameObject);
 			Assert.True(notEnoughPopup.activeSelf);
+			Host.Run(0.7f);
+			Assert.Empty(Host.levelsLoaded);
 		}
 	}
 }
