@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 using System.Collections;
 using System.Collections.Generic;
 using Object = UnityEngine.Object;
-using Boo.Lang.Runtime;
 
 //Collection tracking script
 //This script is in charge of showing the banshee that you currently have

@@ -44,7 +44,7 @@ public class EggButtonControl : MonoBehaviour {
 					gameObject.guiTexture.texture = activatebutton[1];
 					gameObject.guiTexture.texture = activatebutton[0];
 					EggMinus();
-					StartCoroutine_Auto(EggAction());
+					StartCoroutine(EggAction());
 				}
 				i++;
 			}
@@ -56,7 +56,7 @@ public class EggButtonControl : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 		gameObject.guiTexture.texture = activatebutton[0];
 		EggMinus();
-		StartCoroutine_Auto(EggAction());
+		StartCoroutine(EggAction());
 	}
 
 	/// <summary>
@@ -73,7 +73,7 @@ public class EggButtonControl : MonoBehaviour {
 		setvalue.Legendmin = Legendmin;
 		setvalue.Legendmax = Legendmax;
 		yield return new WaitForSeconds(1);
-		StartCoroutine_Auto(setvalue.TransitionScene());
+		StartCoroutine(setvalue.TransitionScene());
 	}
 
 	public virtual IEnumerator EggAction() {
@@ -81,7 +81,7 @@ public class EggButtonControl : MonoBehaviour {
 		// The menu is pushed to y = -1 during the spin and brought back to y = -0.05 afterwards.
 		menuPosition.y = -1;
 		GameObject.Find("BeforeBetmenu").transform.position = menuPosition;
-		StartCoroutine_Auto(SetValue());
+		StartCoroutine(SetValue());
 		Egg.SetActive(true);
 		Egg.animation.Play("Spin");
 		// Waits the full length of the Spin clip, so the clip must exist on Egg's Animation

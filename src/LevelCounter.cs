@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using UnityEngine;
 
 #pragma warning disable 168
@@ -35,14 +33,14 @@ public class LevelCounter : MonoBehaviour
         this.Power[4] = 40;
         var i = default(int);
         i = 1;
-        while (i < Extensions.get_length(this.Level))
+        while (i < this.Level.Length)
         {
             if (this.CurrentExp >= this.ExpValue[5])
                 Debug.Log("LEVEL CAPPED");
             else
             {
                 if (this.CurrentExp >= this.ExpValue[i] && this.CurrentExp < this.ExpValue[i + 1])
-                    Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("you are now level ", this.Level[i]), " Power is "), this.Power[i]));
+                    Debug.Log("you are now level " + this.Level[i] + " Power is " + this.Power[i]);
             }
             i++;
         }

@@ -1,5 +1,4 @@
 using System;
-using UnityScript.Lang;
 using UnityEngine;
 
 #pragma warning disable 168
@@ -37,7 +36,7 @@ public class Raycast : MonoBehaviour
         if (Input.GetKeyDown("space") && !(this.changeCooldown > 0))
         {
             this.selected++;
-            if (this.selected > Extensions.get_length(this.createThis) - 1)
+            if (this.selected > this.createThis.Length - 1)
                 this.selected = 0;
             this.writeThis.text = this.selected.ToString();
             this.changeCooldown = 0.1f;
@@ -45,7 +44,7 @@ public class Raycast : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.UpArrow) && !(this.changeCooldown > 0))
         {
             this.selected++;
-            if (this.selected > Extensions.get_length(this.createThis) - 1)
+            if (this.selected > this.createThis.Length - 1)
                 this.selected = 0;
             this.writeThis.text = this.selected.ToString();
             this.changeCooldown = 0.1f;
@@ -54,7 +53,7 @@ public class Raycast : MonoBehaviour
         {
             this.selected--;
             if (this.selected < 0)
-                this.selected = Extensions.get_length(this.createThis) - 1;
+                this.selected = this.createThis.Length - 1;
             this.writeThis.text = this.selected.ToString();
             this.changeCooldown = 0.1f;
         }

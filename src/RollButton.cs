@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using Boo.Lang;
 
 /// <summary>
 /// Drives one dice roll: it sets the attack mode on every card, rolls, animates and shows the face,

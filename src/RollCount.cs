@@ -181,7 +181,7 @@ public class RollCount : MonoBehaviour
             this.fading = true;
             // After the first and second rolls, control goes back to the roll button. The third
             // roll instead starts the reset and the combo check.
-            this.StartCoroutine_Auto(this.rollbutton.doneRoll());
+            this.StartCoroutine(this.rollbutton.doneRoll());
         }
         else
         {
@@ -209,7 +209,7 @@ public class RollCount : MonoBehaviour
                 Color color4;
                 this.DiceObjectIcon[3].guiTexture.color = (color4 = color3);
                 this.fading = true;
-                this.StartCoroutine_Auto(this.rollbutton.doneRoll());
+                this.StartCoroutine(this.rollbutton.doneRoll());
             }
             else
             {
@@ -240,8 +240,8 @@ public class RollCount : MonoBehaviour
                     // The count is reset before the coroutines start, so the next RecordDice call
                     // begins a new round in slot 0.
                     this.dicecounted = 0;
-                    this.StartCoroutine_Auto(this.ResetGuiImage());
-                    this.StartCoroutine_Auto(this.ComboReading());
+                    this.StartCoroutine(this.ResetGuiImage());
+                    this.StartCoroutine(this.ComboReading());
                 }
             }
         }
@@ -387,7 +387,7 @@ public class RollCount : MonoBehaviour
                                         }
                                         else
                                         {
-                                            this.StartCoroutine_Auto(this.rollbutton.doneRoll());
+                                            this.StartCoroutine(this.rollbutton.doneRoll());
                                         }
                                     }
                                 }

@@ -41,7 +41,7 @@ public class ScaleObject : MonoBehaviour
 		if (flag2)
 		{
 			this.stopping = true;
-			this.StartCoroutine_Auto(this.StopAwhile());
+			this.StartCoroutine(this.StopAwhile());
 		}
 	}
 

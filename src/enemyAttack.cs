@@ -578,7 +578,7 @@ public void ReshuffleCard()
 		deathcard = 3 ;
 		textdamage.guiText.text = "" ;
 		transasset = GameObject.Find("PopUpGameOver").GetComponent<TransAsset>();
-		StartCoroutine_Auto( transasset.OpenDoor() );
+		StartCoroutine( transasset.OpenDoor() );
 
 		SceneSong scenesong;
 		scenesong = GameObject.Find("SceneSong").GetComponent<SceneSong>();

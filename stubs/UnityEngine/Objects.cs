@@ -150,7 +150,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartRoutine(this, routine); }
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Host.StartRoutine(this, routine); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			StartCoroutine(Repeat(methodName, time, repeatRate));

@@ -145,16 +145,6 @@ namespace Boo.Lang.Runtime
 	/// <summary>A stand-in for the UnityScript runtime's string addition, written for this project.</summary>
 	public static class RuntimeServices
 	{
-		public static string op_Addition(string a, string b) { return a + b; }
 		public static string op_Addition(string a, object b) { return a + b; }
-	}
-}
-
-namespace UnityScript.Lang
-{
-	/// <summary>A stand-in for the UnityScript runtime's array length, written for this project.</summary>
-	public static class Extensions
-	{
-		public static int get_length(System.Array a) { return a.Length; }
 	}
 }
