@@ -15,11 +15,10 @@ public class RotationLoop : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = this.rotatefunction;
-		if (flag)
+		if (this.rotatefunction)
 		{
 			// yaxis is in degrees per second, scaled by frame time.
-			this.transform.Rotate(new Vector3((float)0, this.yaxis, (float)0) * Time.deltaTime);
+			this.transform.Rotate(new Vector3(0, this.yaxis, 0) * Time.deltaTime);
 		}
 	}
 
@@ -29,8 +28,7 @@ public class RotationLoop : MonoBehaviour
 	/// </summary>
 	public virtual void DisablePopup()
 	{
-		bool flag = this.disablefunction;
-		if (flag)
+		if (this.disablefunction)
 		{
 			this.gameObject.SetActive(false);
 		}

@@ -18,27 +18,19 @@ public class ScaleObject : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = this.startscale == true;
-		if (flag)
+		if (this.startscale == true)
 		{
 			// While active, the popup rises 0.05 units per second and the text loses 0.5 alpha per
 			// second, so it fades out in 2 seconds.
-			float y = this.transform.position.y + Time.deltaTime / 20;
 			Vector3 position = this.transform.position;
-			float y2;
-			position.y = (y2 = y);
-			Vector3 vector;
-			this.transform.position = (vector = position);
-			float a = this.TextChild01.guiText.color.a - Time.deltaTime / 2;
+			position.y = this.transform.position.y + Time.deltaTime / 20;
+			this.transform.position = position;
 			Color color = this.TextChild01.guiText.color;
-			float a2;
-			color.a = (a2 = a);
-			Color color2;
-			this.TextChild01.guiText.color = (color2 = color);
+			color.a = this.TextChild01.guiText.color.a - Time.deltaTime / 2;
+			this.TextChild01.guiText.color = color;
 		}
 		// Once the scale is at 0.5 or more, one StopAwhile starts for each time the popup is shown.
-		bool flag2 = this.transform.localScale.x >= 0.5f && !this.stopping;
-		if (flag2)
+		if (this.transform.localScale.x >= 0.5f && !this.stopping)
 		{
 			this.stopping = true;
 			this.StartCoroutine(this.StopAwhile());
@@ -50,18 +42,12 @@ public class ScaleObject : MonoBehaviour
 	/// </summary>
 	public virtual void StartScale()
 	{
-		int a = 1;
 		Color color = this.TextChild01.guiText.color;
-		float a2;
-		color.a = (a2 = a);
-		Color color2;
-		this.TextChild01.guiText.color = (color2 = color);
-		float y = 0.72f;
+		color.a = 1;
+		this.TextChild01.guiText.color = color;
 		Vector3 position = this.transform.position;
-		float y2;
-		position.y = (y2 = y);
-		Vector3 vector;
-		this.transform.position = (vector = position);
+		position.y = 0.72f;
+		this.transform.position = position;
 		this.gameObject.SetActive(true);
 		this.startscale = true;
 		this.stopping = false;
@@ -72,12 +58,9 @@ public class ScaleObject : MonoBehaviour
 	/// </summary>
 	public virtual void ShowElementStats()
 	{
-		float y = 0.72f;
 		Vector3 position = this.transform.position;
-		float y2;
-		position.y = (y2 = y);
-		Vector3 vector;
-		this.transform.position = (vector = position);
+		position.y = 0.72f;
+		this.transform.position = position;
 		this.gameObject.SetActive(true);
 		this.startscale = false;
 		this.stopping = false;
