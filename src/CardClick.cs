@@ -614,9 +614,9 @@ public class CardClick : MonoBehaviour
 			// bonus band matches.
 			if (exp >= chastats.Level[1] && exp < chastats.Level[2])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.1f);
-				Damage = (int)((float)Damage + (float)Damage * 0.1f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.1f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.1f);
+				Damage = (int)(Damage + Damage * 0.1f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.1f);
 				cardlevel = 2;
 				// The miss chance drops by (level - 1) points. A Low card against a Low boss goes
 				// from 5 to -4 at level 10, and then it never misses, because Random.Range(0,100)
@@ -626,74 +626,74 @@ public class CardClick : MonoBehaviour
 			}
 			else if (exp >= chastats.Level[2] && exp < chastats.Level[3])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.2f);
-				Damage = (int)((float)Damage + (float)Damage * 0.2f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.2f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.2f);
+				Damage = (int)(Damage + Damage * 0.2f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.2f);
 				cardlevel = 3;
 				MissChance -= 2;
 				Debug.Log(base.gameObject.name + " level03");
 			}
 			else if (exp >= chastats.Level[3] && exp < chastats.Level[4])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.3f);
-				Damage = (int)((float)Damage + (float)Damage * 0.3f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.3f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.3f);
+				Damage = (int)(Damage + Damage * 0.3f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.3f);
 				cardlevel = 4;
 				MissChance -= 3;
 				Debug.Log(base.gameObject.name + " level04");
 			}
 			else if (exp >= chastats.Level[4] && exp < chastats.Level[5])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.4f);
-				Damage = (int)((float)Damage + (float)Damage * 0.4f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.4f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.4f);
+				Damage = (int)(Damage + Damage * 0.4f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.4f);
 				cardlevel = 5;
 				MissChance -= 4;
 				Debug.Log(base.gameObject.name + " level05");
 			}
 			else if (exp >= chastats.Level[5] && exp < chastats.Level[6])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.5f);
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.5f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.5f);
+				Damage = (int)(Damage + Damage * 0.5f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.5f);
 				cardlevel = 6;
 				MissChance -= 5;
 				Debug.Log(base.gameObject.name + " level06");
 			}
 			else if (exp >= chastats.Level[6] && exp < chastats.Level[7])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.6f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.6f);
 				// Damage uses 0.5 here while HitPoints and SuperDamage use 0.6; the same pattern
 				// shows up in the Mid, High and Legend tables.
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.6f);
+				Damage = (int)(Damage + Damage * 0.5f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.6f);
 				cardlevel = 7;
 				MissChance -= 6;
 				Debug.Log(base.gameObject.name + " level07");
 			}
 			else if (exp >= chastats.Level[7] && exp < chastats.Level[8])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.7f);
-				Damage = (int)((float)Damage + (float)Damage * 0.7f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.7f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.7f);
+				Damage = (int)(Damage + Damage * 0.7f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.7f);
 				cardlevel = 8;
 				MissChance -= 7;
 				Debug.Log(base.gameObject.name + " level08");
 			}
 			else if (exp >= chastats.Level[8] && exp < chastats.Level[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.8f);
-				Damage = (int)((float)Damage + (float)Damage * 0.8f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.8f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.8f);
+				Damage = (int)(Damage + Damage * 0.8f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.8f);
 				cardlevel = 9;
 				MissChance -= 8;
 				Debug.Log(base.gameObject.name + " level09");
 			}
 			else if (exp >= chastats.Level[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.9f);
-				Damage = (int)((float)Damage + (float)Damage * 0.9f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.9f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.9f);
+				Damage = (int)(Damage + Damage * 0.9f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.9f);
 				cardlevel = 10;
 				MissChance -= 9;
 				Debug.Log(base.gameObject.name + " level10");
@@ -710,72 +710,72 @@ public class CardClick : MonoBehaviour
 			}
 			if (exp >= chastats.LevelMid[1] && exp < chastats.LevelMid[2])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.1f);
-				Damage = (int)((float)Damage + (float)Damage * 0.1f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.1f);
+				Damage = (int)(Damage + Damage * 0.1f);
 				cardlevel = 2;
 				MissChance--;
 				Debug.Log(base.gameObject.name + " Midlevel02");
 			}
 			else if (exp >= chastats.LevelMid[2] && exp < chastats.LevelMid[3])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.2f);
-				Damage = (int)((float)Damage + (float)Damage * 0.2f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.2f);
+				Damage = (int)(Damage + Damage * 0.2f);
 				cardlevel = 3;
 				MissChance -= 2;
 				Debug.Log(base.gameObject.name + " Midlevel03");
 			}
 			else if (exp >= chastats.LevelMid[3] && exp < chastats.LevelMid[4])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.3f);
-				Damage = (int)((float)Damage + (float)Damage * 0.3f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.3f);
+				Damage = (int)(Damage + Damage * 0.3f);
 				cardlevel = 4;
 				MissChance -= 3;
 				Debug.Log(base.gameObject.name + " Midlevel04");
 			}
 			else if (exp >= chastats.LevelMid[4] && exp < chastats.LevelMid[5])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.4f);
-				Damage = (int)((float)Damage + (float)Damage * 0.4f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.4f);
+				Damage = (int)(Damage + Damage * 0.4f);
 				cardlevel = 5;
 				MissChance -= 4;
 				Debug.Log(base.gameObject.name + " Midlevel05");
 			}
 			else if (exp >= chastats.LevelMid[5] && exp < chastats.LevelMid[6])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.5f);
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.5f);
+				Damage = (int)(Damage + Damage * 0.5f);
 				cardlevel = 6;
 				MissChance -= 5;
 				Debug.Log(base.gameObject.name + " Midlevel06");
 			}
 			else if (exp >= chastats.LevelMid[6] && exp < chastats.LevelMid[7])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.6f);
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.6f);
+				Damage = (int)(Damage + Damage * 0.5f);
 				cardlevel = 7;
 				MissChance -= 6;
 				Debug.Log(base.gameObject.name + " Midlevel07");
 			}
 			else if (exp >= chastats.LevelMid[7] && exp < chastats.LevelMid[8])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.7f);
-				Damage = (int)((float)Damage + (float)Damage * 0.7f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.7f);
+				Damage = (int)(Damage + Damage * 0.7f);
 				cardlevel = 8;
 				MissChance -= 7;
 				Debug.Log(base.gameObject.name + " Midlevel08");
 			}
 			else if (exp >= chastats.LevelMid[8] && exp < chastats.LevelMid[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.8f);
-				Damage = (int)((float)Damage + (float)Damage * 0.8f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.8f);
+				Damage = (int)(Damage + Damage * 0.8f);
 				cardlevel = 9;
 				MissChance -= 8;
 				Debug.Log(base.gameObject.name + " Midlevel09");
 			}
 			else if (exp >= chastats.LevelMid[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.9f);
-				Damage = (int)((float)Damage + (float)Damage * 0.9f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.9f);
+				Damage = (int)(Damage + Damage * 0.9f);
 				cardlevel = 10;
 				MissChance -= 9;
 				Debug.Log(base.gameObject.name + " Midlevel10");
@@ -791,81 +791,81 @@ public class CardClick : MonoBehaviour
 			}
 			if (exp >= chastats.LevelHigh[1] && exp < chastats.LevelHigh[2])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.1f);
-				Damage = (int)((float)Damage + (float)Damage * 0.1f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.1f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.1f);
+				Damage = (int)(Damage + Damage * 0.1f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.1f);
 				cardlevel = 2;
 				MissChance--;
 				Debug.Log(base.gameObject.name + " level02");
 			}
 			else if (exp >= chastats.LevelHigh[2] && exp < chastats.LevelHigh[3])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.2f);
-				Damage = (int)((float)Damage + (float)Damage * 0.2f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.2f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.2f);
+				Damage = (int)(Damage + Damage * 0.2f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.2f);
 				cardlevel = 3;
 				MissChance -= 2;
 				Debug.Log(base.gameObject.name + " level03");
 			}
 			else if (exp >= chastats.LevelHigh[3] && exp < chastats.LevelHigh[4])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.3f);
-				Damage = (int)((float)Damage + (float)Damage * 0.3f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.3f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.3f);
+				Damage = (int)(Damage + Damage * 0.3f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.3f);
 				cardlevel = 4;
 				MissChance -= 3;
 				Debug.Log(base.gameObject.name + " level04");
 			}
 			else if (exp >= chastats.LevelHigh[4] && exp < chastats.LevelHigh[5])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.4f);
-				Damage = (int)((float)Damage + (float)Damage * 0.4f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.4f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.4f);
+				Damage = (int)(Damage + Damage * 0.4f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.4f);
 				cardlevel = 5;
 				MissChance -= 4;
 				Debug.Log(base.gameObject.name + " level05");
 			}
 			else if (exp >= chastats.LevelHigh[5] && exp < chastats.LevelHigh[6])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.5f);
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.5f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.5f);
+				Damage = (int)(Damage + Damage * 0.5f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.5f);
 				cardlevel = 6;
 				MissChance -= 5;
 				Debug.Log(base.gameObject.name + " level06");
 			}
 			else if (exp >= chastats.LevelHigh[6] && exp < chastats.LevelHigh[7])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.6f);
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.6f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.6f);
+				Damage = (int)(Damage + Damage * 0.5f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.6f);
 				cardlevel = 7;
 				MissChance -= 6;
 				Debug.Log(base.gameObject.name + " level07");
 			}
 			else if (exp >= chastats.LevelHigh[7] && exp < chastats.LevelHigh[8])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.7f);
-				Damage = (int)((float)Damage + (float)Damage * 0.7f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.7f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.7f);
+				Damage = (int)(Damage + Damage * 0.7f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.7f);
 				cardlevel = 8;
 				MissChance -= 7;
 				Debug.Log(base.gameObject.name + " level08");
 			}
 			else if (exp >= chastats.LevelHigh[8] && exp < chastats.LevelHigh[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.8f);
-				Damage = (int)((float)Damage + (float)Damage * 0.8f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.8f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.8f);
+				Damage = (int)(Damage + Damage * 0.8f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.8f);
 				cardlevel = 9;
 				MissChance -= 8;
 				Debug.Log(base.gameObject.name + " level09");
 			}
 			else if (exp >= chastats.LevelHigh[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.9f);
-				Damage = (int)((float)Damage + (float)Damage * 0.9f);
-				SuperDamage = (int)((float)SuperDamage + (float)SuperDamage * 0.9f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.9f);
+				Damage = (int)(Damage + Damage * 0.9f);
+				SuperDamage = (int)(SuperDamage + SuperDamage * 0.9f);
 				cardlevel = 10;
 				MissChance -= 9;
 				Debug.Log(base.gameObject.name + " level10");
@@ -881,72 +881,72 @@ public class CardClick : MonoBehaviour
 			}
 			if (exp >= chastats.LevelLegend[1] && exp < chastats.LevelLegend[2])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.1f);
-				Damage = (int)((float)Damage + (float)Damage * 0.1f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.1f);
+				Damage = (int)(Damage + Damage * 0.1f);
 				cardlevel = 2;
 				MissChance--;
 				Debug.Log(base.gameObject.name + " level02");
 			}
 			else if (exp >= chastats.LevelLegend[2] && exp < chastats.LevelLegend[3])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.2f);
-				Damage = (int)((float)Damage + (float)Damage * 0.2f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.2f);
+				Damage = (int)(Damage + Damage * 0.2f);
 				cardlevel = 3;
 				MissChance -= 2;
 				Debug.Log(base.gameObject.name + " level03");
 			}
 			else if (exp >= chastats.LevelLegend[3] && exp < chastats.LevelLegend[4])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.3f);
-				Damage = (int)((float)Damage + (float)Damage * 0.3f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.3f);
+				Damage = (int)(Damage + Damage * 0.3f);
 				cardlevel = 4;
 				MissChance -= 3;
 				Debug.Log(base.gameObject.name + " level04");
 			}
 			else if (exp >= chastats.LevelLegend[4] && exp < chastats.LevelLegend[5])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.4f);
-				Damage = (int)((float)Damage + (float)Damage * 0.4f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.4f);
+				Damage = (int)(Damage + Damage * 0.4f);
 				cardlevel = 5;
 				MissChance -= 4;
 				Debug.Log(base.gameObject.name + " level05");
 			}
 			else if (exp >= chastats.LevelLegend[5] && exp < chastats.LevelLegend[6])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.5f);
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.5f);
+				Damage = (int)(Damage + Damage * 0.5f);
 				cardlevel = 6;
 				MissChance -= 5;
 				Debug.Log(base.gameObject.name + " level06");
 			}
 			else if (exp >= chastats.LevelLegend[6] && exp < chastats.LevelLegend[7])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.6f);
-				Damage = (int)((float)Damage + (float)Damage * 0.5f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.6f);
+				Damage = (int)(Damage + Damage * 0.5f);
 				cardlevel = 7;
 				MissChance -= 6;
 				Debug.Log(base.gameObject.name + " level07");
 			}
 			else if (exp >= chastats.LevelLegend[7] && exp < chastats.LevelLegend[8])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.7f);
-				Damage = (int)((float)Damage + (float)Damage * 0.7f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.7f);
+				Damage = (int)(Damage + Damage * 0.7f);
 				cardlevel = 8;
 				MissChance -= 7;
 				Debug.Log(base.gameObject.name + " level08");
 			}
 			else if (exp >= chastats.LevelLegend[8] && exp < chastats.LevelLegend[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.8f);
-				Damage = (int)((float)Damage + (float)Damage * 0.8f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.8f);
+				Damage = (int)(Damage + Damage * 0.8f);
 				cardlevel = 9;
 				MissChance -= 8;
 				Debug.Log(base.gameObject.name + " level09");
 			}
 			else if (exp >= chastats.LevelLegend[9])
 			{
-				HitPoints = (int)((float)HitPoints + (float)HitPoints * 0.9f);
-				Damage = (int)((float)Damage + (float)Damage * 0.9f);
+				HitPoints = (int)(HitPoints + HitPoints * 0.9f);
+				Damage = (int)(Damage + Damage * 0.9f);
 				cardlevel = 10;
 				MissChance -= 9;
 				Debug.Log(base.gameObject.name + " level10");
@@ -961,54 +961,48 @@ public class CardClick : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isTrue = true;
-		int num;
 		// Tap input for touch devices. Every touch that begins on the card counts, so two touches
 		// in the same frame call CardClicked twice. The second call is blocked by ultimatelock.
-		if (base.guiTexture.enabled == isTrue && Input.touchCount > 0)
+		if (base.guiTexture.enabled && Input.touchCount > 0)
 		{
-			num = 0;
-			while (num < Input.touchCount)
+			int i = 0;
+			while (i < Input.touchCount)
 			{
-				Touch touch = Input.GetTouch(num);
+				Touch touch = Input.GetTouch(i);
 				if (touch.phase == TouchPhase.Began && base.guiTexture.HitTest(touch.position) && !usedcard)
 				{
 					CardClicked();
 				}
-				num++;
+				i++;
 			}
 		}
 		// The fighter slides left at 30 units per second and snaps its state off once it reaches
 		// or passes attackposition. The overshoot is not clamped.
 		if (goingfront)
 		{
-			float num2 = cardcharacter.transform.position.x - 30f * Time.deltaTime;
 			Vector3 position = cardcharacter.transform.position;
-			position.x = num2;
+			position.x = cardcharacter.transform.position.x - 30f * Time.deltaTime;
 			cardcharacter.transform.position = position;
 			// This is a negated comparison rather than <=, so it still stops when the comparison
 			// is false.
 			if (!(cardcharacter.transform.position.x > attackposition.transform.position.x))
 			{
 				goingfront = false;
-				GameObject obj = null;
-				obj = UnityEngine.Object.Instantiate(moveparticle, attackposition.transform.position, attackposition.transform.rotation) as GameObject;
-				obj.SetActive(true);
+				GameObject clone = UnityEngine.Object.Instantiate(moveparticle, attackposition.transform.position, attackposition.transform.rotation) as GameObject;
+				clone.SetActive(true);
 			}
 		}
 		// The return trip moves right until the fighter reaches or passes initialposition.
 		if (goingback)
 		{
-			float num5 = cardcharacter.transform.position.x + 30f * Time.deltaTime;
 			Vector3 position2 = cardcharacter.transform.position;
-			position2.x = num5;
+			position2.x = cardcharacter.transform.position.x + 30f * Time.deltaTime;
 			cardcharacter.transform.position = position2;
 			if (!(cardcharacter.transform.position.x < initialposition.transform.position.x))
 			{
 				goingback = false;
-				GameObject obj2 = null;
-				obj2 = UnityEngine.Object.Instantiate(moveparticle, initialposition.transform.position, initialposition.transform.rotation) as GameObject;
-				obj2.SetActive(true);
+				GameObject clone = UnityEngine.Object.Instantiate(moveparticle, initialposition.transform.position, initialposition.transform.rotation) as GameObject;
+				clone.SetActive(true);
 			}
 		}
 	}
@@ -1036,24 +1030,24 @@ public class CardClick : MonoBehaviour
 			if (!lockcard)
 			{
 				ultimatelock = true;
-				int num = 0;
-				while (num < Card.Length)
+				int i = 0;
+				while (i < Card.Length)
 				{
-					cardclick = (Card[num].GetComponent("CardClick") as CardClick);
+					cardclick = (Card[i].GetComponent("CardClick") as CardClick);
 					// CardHighlight runs before lockcard is set, so cards that were unlocked and
 					// unused get the normal texture back before being locked.
 					cardclick.CardHighlight();
 					cardclick.lockcard = true;
-					num++;
+					i++;
 				}
-				int num2 = 0;
-				while (num2 < Card.Length)
+				int j = 0;
+				while (j < Card.Length)
 				{
 					// Indexed with Card.Length; this needs buttonmenuall.Length >= Card.Length, or
 					// it throws.
-					transasset = (buttonmenuall[num2].GetComponent("TransAsset") as TransAsset);
+					transasset = (buttonmenuall[j].GetComponent("TransAsset") as TransAsset);
 					transasset.CloseDoor();
-					num2++;
+					j++;
 				}
 				StartCoroutine(roll());
 				if (slot == 1)
@@ -1094,12 +1088,12 @@ public class CardClick : MonoBehaviour
 	/// </summary>
 	public virtual void hideroll()
 	{
-		int num = 0;
-		while (num < Card.Length)
+		int i = 0;
+		while (i < Card.Length)
 		{
-			transasset = (buttonmenuall[num].GetComponent("TransAsset") as TransAsset);
+			transasset = (buttonmenuall[i].GetComponent("TransAsset") as TransAsset);
 			transasset.CloseDoor();
-			num++;
+			i++;
 		}
 		Allcardlock = false;
 		Debug.Log("hiding the roll");
@@ -1129,32 +1123,30 @@ public class CardClick : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator deducthealth(int BossDamage)
 	{
-		bool isTrue = true;
-		textdamage.guiText.text = string.Empty + ((float)BossDamage * ElementDefend) + "!";
+		textdamage.guiText.text = string.Empty + (BossDamage * ElementDefend) + "!";
 		StartCoroutine(ShowDamageText());
-		if (ElementDebuff == isTrue)
+		if (ElementDebuff)
 		{
-			int num = default(int);
-			GameObject gameObject = null;
+			int elementIndex = 0;
 			// The elementparticle index order here (Poison 0, Fire 1, Ice 2) is not the same as
 			// the one used in doneRoll (Fire 0, Ice 1, Poison 2). This appears to show the element
 			// that beats this card.
 			if (ElementName == "Fire")
 			{
-				num = 1;
+				elementIndex = 1;
 			}
 			else if (ElementName == "Ice")
 			{
-				num = 2;
+				elementIndex = 2;
 			}
 			else if (ElementName == "Poison")
 			{
-				num = 0;
+				elementIndex = 0;
 			}
-			gameObject = (UnityEngine.Object.Instantiate(elementparticle[num], initialposition.transform.position, initialposition.transform.rotation) as GameObject);
-			gameObject.SetActive(true);
+			GameObject clone = (UnityEngine.Object.Instantiate(elementparticle[elementIndex], initialposition.transform.position, initialposition.transform.rotation) as GameObject);
+			clone.SetActive(true);
 		}
-		HitPoints = (int)((float)HitPoints - (float)BossDamage * ElementDefend);
+		HitPoints = (int)(HitPoints - BossDamage * ElementDefend);
 		if (HitPoints > 0)
 		{
 			// Integer division happens before the float cast, so the percentage is whole. For
@@ -1202,7 +1194,6 @@ public class CardClick : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator ChaHitIndicator()
 	{
-		bool isTrue = true;
 		cardcharacter.renderer.enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		cardcharacter.renderer.enabled = true;
@@ -1230,11 +1221,10 @@ public class CardClick : MonoBehaviour
 		cardcharacter.renderer.enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		cardcharacter.renderer.enabled = true;
-		if (chadeath == isTrue)
+		if (chadeath)
 		{
-			GameObject gameObject = null;
-			gameObject = (UnityEngine.Object.Instantiate(dieparticle, initialposition.transform.position, initialposition.transform.rotation) as GameObject);
-			gameObject.SetActive(true);
+			GameObject clone = (UnityEngine.Object.Instantiate(dieparticle, initialposition.transform.position, initialposition.transform.rotation) as GameObject);
+			clone.SetActive(true);
 			cardcharacter.SetActive(false);
 			base.gameObject.guiTexture.enabled = false;
 			yield return new WaitForSeconds(2f);
@@ -1267,7 +1257,6 @@ public class CardClick : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator doneRoll(float n)
 	{
-		bool isTrue = true;
 		if (basicattack)
 		{
 			HitChance = UnityEngine.Random.Range(0, 100);
@@ -1279,33 +1268,31 @@ public class CardClick : MonoBehaviour
 			}
 			// The roll adds a fifth of Damage per pip, and the element then scales the total. For
 			// example, Damage 50 with n = 6 and an Ice-on-Fire 2x gives (50 * 1.2 + 50) * 2 = 220.
-			chadamage = (int)(((float)Damage * (n / 5f) + (float)Damage) * ElementDamage);
+			chadamage = (int)((Damage * (n / 5f) + Damage) * ElementDamage);
 			goingfront = true;
 			yield return new WaitForSeconds(0.2f);
 			camerashake.ShakeLow();
-			GameObject clone = null;
-			clone = (UnityEngine.Object.Instantiate(basicparticle, bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+			GameObject clone = (UnityEngine.Object.Instantiate(basicparticle, bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 			clone.SetActive(true);
 			yield return new WaitForSeconds(0.5f);
-			if (ElementAdvantage == isTrue)
+			if (ElementAdvantage)
 			{
 				// The index order matches ElementName (Fire 0, Ice 1, Poison 2). This needs at
 				// least three elementparticle entries.
-				int num = default(int);
-				GameObject eleclone = null;
+				int elementIndex = 0;
 				if (ElementName == "Fire")
 				{
-					num = 0;
+					elementIndex = 0;
 				}
 				else if (ElementName == "Ice")
 				{
-					num = 1;
+					elementIndex = 1;
 				}
 				else if (ElementName == "Poison")
 				{
-					num = 2;
+					elementIndex = 2;
 				}
-				eleclone = (UnityEngine.Object.Instantiate(elementparticle[num], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+				GameObject eleclone = (UnityEngine.Object.Instantiate(elementparticle[elementIndex], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 				eleclone.SetActive(true);
 				yield return new WaitForSeconds(0.5f);
 			}
@@ -1338,8 +1325,7 @@ public class CardClick : MonoBehaviour
 			{
 				yield return new WaitForSeconds(1f);
 				camerashake.ShakeHigh();
-				GameObject clone4 = null;
-				clone4 = (UnityEngine.Object.Instantiate(skillparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+				GameObject clone4 = (UnityEngine.Object.Instantiate(skillparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 				clone4.SetActive(true);
 				yield return new WaitForSeconds(0.5f);
 				int i = 0;
@@ -1373,8 +1359,7 @@ public class CardClick : MonoBehaviour
 				goingfront = true;
 				yield return new WaitForSeconds(1f);
 				camerashake.ShakeHigh();
-				GameObject clone5 = null;
-				clone5 = (UnityEngine.Object.Instantiate(skillparticle[1], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+				GameObject clone5 = (UnityEngine.Object.Instantiate(skillparticle[1], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 				clone5.SetActive(true);
 				yield return new WaitForSeconds(0.5f);
 				textcriticalTEXT.guiText.text = "JINX!";
@@ -1394,8 +1379,7 @@ public class CardClick : MonoBehaviour
 				goingfront = true;
 				yield return new WaitForSeconds(1f);
 				camerashake.ShakeHigh();
-				GameObject clone6 = null;
-				clone6 = (UnityEngine.Object.Instantiate(skillparticle[2], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+				GameObject clone6 = (UnityEngine.Object.Instantiate(skillparticle[2], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 				clone6.SetActive(true);
 				yield return new WaitForSeconds(0.5f);
 				textcriticalTEXT.guiText.text = "BLIND!";
@@ -1418,8 +1402,7 @@ public class CardClick : MonoBehaviour
 				goingfront = true;
 				yield return new WaitForSeconds(1f);
 				camerashake.ShakeHigh();
-				GameObject clone7 = null;
-				clone7 = (UnityEngine.Object.Instantiate(skillparticle[3], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+				GameObject clone7 = (UnityEngine.Object.Instantiate(skillparticle[3], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 				clone7.SetActive(true);
 				yield return new WaitForSeconds(0.5f);
 				textcriticalTEXT.guiText.text = "BLEED!";
@@ -1444,8 +1427,7 @@ public class CardClick : MonoBehaviour
 				}
 				yield return new WaitForSeconds(1f);
 				camerashake.ShakeHigh();
-				GameObject clone8 = null;
-				clone8 = (UnityEngine.Object.Instantiate(skillparticle[4], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+				GameObject clone8 = (UnityEngine.Object.Instantiate(skillparticle[4], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 				clone8.SetActive(true);
 				yield return new WaitForSeconds(0.5f);
 				textcriticalTEXT.guiText.text = "BLESSING!";
@@ -1484,16 +1466,15 @@ public class CardClick : MonoBehaviour
 	{
 		if (!chadeath)
 		{
-			HitPoints = (int)((float)HitPoints + (float)defaultHitPoints * 0.5f);
+			HitPoints = (int)(HitPoints + defaultHitPoints * 0.5f);
 			if (HitPoints >= defaultHitPoints)
 			{
 				Debug.Log("heal01");
 				HitPoints = defaultHitPoints;
 			}
 			healthPercentage = (float)(HitPoints * 100 / defaultHitPoints);
-			float num = healthPercentage / 100f;
 			Vector3 scale = healthBar.transform.localScale;
-			scale.x = num;
+			scale.x = healthPercentage / 100f;
 			healthBar.transform.localScale = scale;
 			chatext.guiText.text = string.Empty + HitPoints;
 			Debug.Log("heal02");
@@ -1508,8 +1489,7 @@ public class CardClick : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		camerashake.ShakeHigh();
-		GameObject clone7 = null;
-		clone7 = (UnityEngine.Object.Instantiate(missparticle, bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone7 = (UnityEngine.Object.Instantiate(missparticle, bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone7.SetActive(true);
 		textcriticalTEXT.guiText.text = "MISS!";
 		scaleobject.StartScale();
@@ -1538,8 +1518,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 10 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1567,8 +1546,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 10 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1594,8 +1572,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 10 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1621,8 +1598,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 10 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1648,8 +1624,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 10 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1675,8 +1650,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 10 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1705,8 +1679,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 2 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1732,8 +1705,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 2 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
@@ -1759,8 +1731,7 @@ public class CardClick : MonoBehaviour
 		chadamage = Damage * 2 * n;
 		yield return new WaitForSeconds(0.5f);
 		camerashake.ShakeLow();
-		GameObject clone = null;
-		clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
+		GameObject clone = (UnityEngine.Object.Instantiate(diceparticle[0], bosshitposition.transform.position, bosshitposition.transform.rotation) as GameObject);
 		clone.SetActive(true);
 		yield return new WaitForSeconds(0.5f);
 		textcriticalTEXT.guiText.text = string.Empty + chadamage;
