@@ -24,9 +24,8 @@ public class ButtonCollection : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		bool TextState = true;
 		
-		if (this.guiTexture.enabled == TextState)
+		if (this.guiTexture.enabled)
 		{
 			if (Input.touchCount > 0)	// for mobile device
 			{

@@ -243,20 +243,19 @@ public class CountingExp : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool a = true;
 		// Once the card is full, Update writes nothing, so FullLevelCard's text stays.
-		if(LevelFull != a){
+		if(!LevelFull){
 			// Text is refreshed each frame even when counting has stopped, so the last level and
 			// count stay shown.
 			counttext.GetComponent<GUIText>().text = timer.ToString("F0") + " / " + nextlevelexp;
 			countlevel.GetComponent<GUIText>().text = "Level " + CardLevel;
 			
-			if((timer <= NewExp) && (ActivateCounting == a)){
+			if((timer <= NewExp) && (ActivateCounting)){
 				// Counts 50 experience points per second; a 100 point reward takes about two
 				// seconds.
 				timer += Time.deltaTime * 50;
 				
-				if(LowRank == a){
+				if(LowRank){
 					// Each branch tests a half-open range [Level[n-1], Level[n]) and sets level n,
 					// so a timer below Level[1] changes nothing and the card keeps its initial
 					// level.
@@ -345,7 +344,7 @@ public class CountingExp : MonoBehaviour {
 				
 				// The rank flags are tested with separate ifs, not else-if; only one is ever set
 				// by the GetInfo coroutines, so only one table applies.
-				if(MidRank == a){
+				if(MidRank){
 					if((timer >= chastats.LevelMid[1]) && (timer < chastats.LevelMid[2])){
 						CardLevel = 2;
 						if(CardLevel != InitialCardLevel){
@@ -423,7 +422,7 @@ public class CountingExp : MonoBehaviour {
 				}
 				
 				
-				if(HighRank == a){
+				if(HighRank){
 					if((timer >= chastats.LevelHigh[1]) && (timer < chastats.LevelHigh[2])){
 						CardLevel = 2;
 						if(CardLevel != InitialCardLevel){
@@ -501,7 +500,7 @@ public class CountingExp : MonoBehaviour {
 				}
 				
 				
-				if(LegendRank == a){
+				if(LegendRank){
 					if((timer >= chastats.LevelLegend[1]) && (timer < chastats.LevelLegend[2])){
 						CardLevel = 2;
 						if(CardLevel != InitialCardLevel){

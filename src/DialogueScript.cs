@@ -1144,10 +1144,7 @@ public class DialogueScript : MonoBehaviour {
 	/// talk on. Touches that are held or moving are ignored.
 	/// </summary>
 	public virtual void Update () {
-		// This is just a true flag. The condition below amounts to checking that the GUITexture is
-		// enabled.
-		bool i = true;
-		if (guiTexture.enabled == i && Input.touchCount > 0) {
+		if (guiTexture.enabled && Input.touchCount > 0) {
 			int a = 0;
 			// Every touch that begins in the same frame is checked. lockdelay stops a second touch
 			// in the same frame from moving on twice, because SendInfo sets it before its first
@@ -1218,8 +1215,7 @@ public class DialogueScript : MonoBehaviour {
 			// loop throws partway through. FindGameObjectsWithTag gives no set order, so which
 			// three get tallied depends on the scene.
 			CardPotrait = GameObject.FindGameObjectsWithTag("CardPotrait");
-			int i = default(int);
-			for (i = 0; i < 3; i++) {
+			for (int i = 0; i < 3; i++) {
 				countingexp = CardPotrait[i].GetComponent("CountingExp") as CountingExp;
 				// GetInfo is called on each of the three portraits to start its experience tally.
 				countingexp.GetInfo();

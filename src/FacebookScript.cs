@@ -46,7 +46,6 @@ public class FacebookScript : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator TransitionScene ()
 	{
-		bool Yes = true;
 		AudioSource.PlayClipAtPoint(pushsound, transform.position);
 		gameObject.guiTexture.texture = activatebutton[1];
 		yield return new WaitForSeconds(0.5f);
@@ -66,7 +65,7 @@ public class FacebookScript : MonoBehaviour
 				storedata.Save();
 				Debug.Log("Give gold for a Facebook like");
 			}
-			else if(storedata.FaceBookDone == Yes){
+			else if(storedata.FaceBookDone){
 				Debug.Log("You already rewarded Facebook");
 			}
 			Application.OpenURL("https://www.facebook.com/cymenix");
@@ -81,7 +80,7 @@ public class FacebookScript : MonoBehaviour
 				storedata.gold += 100;
 				Debug.Log("Give gold for a Weibo like");
 			}
-			else if(storedata.WeiboDone == Yes){
+			else if(storedata.WeiboDone){
 				Debug.Log("You already rewarded Weibo");
 			}
 			Application.OpenURL("http://www.weibo.com/");
@@ -96,7 +95,7 @@ public class FacebookScript : MonoBehaviour
 				storedata.WBConnectDone = true;
 				Debug.Log("Give gold for a Weibo like");
 			}
-			else if(storedata.WBConnectDone == Yes){
+			else if(storedata.WBConnectDone){
 				Debug.Log("You already rewarded WeiboConnect");
 			}
 			// The one-second wait leaves the popup visible before the scene changes.

@@ -25,9 +25,8 @@ public class GenericSceneSelect : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool Yes = true;
 		// Touches count only while the button is drawn, so a hidden button ignores taps.
-		if(guiTexture.enabled == Yes)
+		if(guiTexture.enabled)
 		{
 			if(Input.touchCount > 0){
 			    for(int i = 0; i < Input.touchCount; i++){

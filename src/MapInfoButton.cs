@@ -19,8 +19,7 @@ public class MapInfoButton : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool Yes = true;
-		if(guiTexture.enabled == Yes)
+		if(guiTexture.enabled)
 		{
 			if(Input.touchCount > 0){
 			    for(int i = 0; i < Input.touchCount; i++){

@@ -32,7 +32,6 @@ public class NextChangeObj : MonoBehaviour
 		targetplatform = gameObject.transform;
 	}
 	public void  Update (){
-		bool t= true;
 		// Any left click anywhere runs this; the raycast inside decides whether this object was
 		// hit.
 		if(Input.GetMouseButtonDown(0)){
@@ -40,7 +39,7 @@ public class NextChangeObj : MonoBehaviour
 		}
 		 // Weapon items spring back to OriSpot once no finger has been down for 0.2 s; Timer is
 		 // clamped there, and ObjectActivated resets it.
-		 if(Input.touchCount == 0 && weaponbox == t){
+		 if(Input.touchCount == 0 && weaponbox){
 			Timer += Time.deltaTime;
 			if(Timer >= 0.2f){
 				Timer = 0.2f;
@@ -50,7 +49,6 @@ public class NextChangeObj : MonoBehaviour
 	}
 	
 	public void  ObjectActivated (){
-		bool t= true;
 		Debug.Log("NextChangeObj");
 			Timer = 0;
 			// Reattaches the child so it moves with this object before any drag.
@@ -73,7 +71,7 @@ public class NextChangeObj : MonoBehaviour
 				nextdetect.ChildObj = ChildObj;
 				nextdetect.platformposition = platformposition;
 				
-			}else if(weaponbox == t){
+			}else if(weaponbox){
 				nextdetect.aimplatform = nextobj;
 				nextdetect.StopDetection = false;
 				nextdetect.weaponbox = true;
@@ -86,12 +84,12 @@ public class NextChangeObj : MonoBehaviour
 				 	buttonpopupscript.locked = false;
 				 	buttonpopupscript.ButtonStatus();
 				 	nextdetect.weaponlocked = false;
-				}else if(locked == t){
+				}else if(locked){
 				 	buttonpopupscript.locked = true;
 				 	buttonpopupscript.ButtonStatus();
 				 	nextdetect.weaponlocked = true;
 				}
-				if(batchlock == t){
+				if(batchlock){
 					buttonpopupscript.batchlock = true;
 					buttonpopupscript.ButtonStatus();
 				}else if(!batchlock){

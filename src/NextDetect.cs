@@ -58,12 +58,11 @@ public class NextDetect : MonoBehaviour
 	/// Touch is polled here, once per frame.
 	/// </summary>
 	public void Update (){
-		bool t= true;
 		if(Input.touchCount > 0)
          	CharacterActivated();
          	 // With no finger down and a weapon selected, highlight and collider snap onto the
          	 // weapon, ChildObj is released and the collider turns back on.
-         	 if(Input.touchCount == 0 && weaponbox == t){
+         	 if(Input.touchCount == 0 && weaponbox){
         	ObjHighlight.transform.position = aimplatform.transform.position;
         	ObjHighlight.transform.parent = aimplatform.transform;
         	
@@ -79,14 +78,13 @@ public class NextDetect : MonoBehaviour
 	 
 	
 	public void  CharacterActivated (){
-		bool x= true;
 		if(StopDetection)
 				return;
 	
 		
 		// The collider stays disabled while a weapon is being touched and comes back on after all
 		// fingers lift.
-		if(weaponbox == x){
+		if(weaponbox){
 			ObjCollider.transform.position = aimplatform.transform.position;
 			ObjCollider.transform.parent = aimplatform.transform;
 			ObjCollider.collider.enabled = false;
@@ -115,7 +113,7 @@ public class NextDetect : MonoBehaviour
         			
         			Vector3 screenPos2;
         			// Locked weapons stay put; unlocked ones follow the pointer at depth 8.5.
-        			if(weaponbox == x && !weaponlocked){
+        			if(weaponbox && !weaponlocked){
         				screenPos2 = Camera.main.ScreenToWorldPoint(new Vector3(t.position.x, t.position.y, 8.5f));
         				aimplatform.transform.position = screenPos2;
         		}

@@ -11,8 +11,7 @@ public class NextScene : MonoBehaviour
 	private	MainSong mainsong;
 	public virtual void Update ()
 	{
-		bool Yes = true;
-		if(guiTexture.enabled == Yes)
+		if(guiTexture.enabled)
 		{
 			if(Input.touchCount > 0){
 			    for(int i = 0; i < Input.touchCount; i++){

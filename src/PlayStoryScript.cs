@@ -32,11 +32,10 @@ public class PlayStoryScript : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool Yes = true;
 		// Copied every frame from the drag control; TransitionScene reads this copy, not the live
 		// value.
 		lockmovement = dragstuff.allowmovement;
-		if(guiTexture.enabled == Yes)
+		if(guiTexture.enabled)
 		{
 			if(Input.touchCount > 0){
 			    for(int i = 0; i < Input.touchCount; i++){
