@@ -26,8 +26,7 @@ public class BlackFadeOut : MonoBehaviour
             this.timer = 0;
             if (this.fadeblack)
             {
-                var
-                white = this.gameObject.guiTexture.color.a + Time.deltaTime * 0.3F;
+                var white = this.gameObject.guiTexture.color.a + Time.deltaTime * 0.3F;
                 var fadeInColor = this.gameObject.guiTexture.color;
                 fadeInColor.a = white;
                 this.gameObject.guiTexture.color = fadeInColor;
@@ -36,8 +35,7 @@ public class BlackFadeOut : MonoBehaviour
             }
             if (this.fadewhite)
             {
-                var
-                white2 = this.gameObject.guiTexture.color.a - Time.deltaTime * 0.3F;
+                var white2 = this.gameObject.guiTexture.color.a - Time.deltaTime * 0.3F;
                 var fadeOutColor = this.gameObject.guiTexture.color;
                 fadeOutColor.a = white2;
                 this.gameObject.guiTexture.color = fadeOutColor;

@@ -62,10 +62,9 @@ public class ButtonAttack : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		bool SkillState = true;
 		
 		// Only a visible button reacts to touches.
-		if (this.guiTexture.enabled == SkillState)
+		if (this.guiTexture.enabled)
 		{
 			if (Input.touchCount > 0)	// for mobile device
 			{
@@ -139,11 +138,10 @@ public class ButtonAttack : MonoBehaviour
 			transasset.CloseDoor();	
 			
 			// hp down -0.09f
-			float trans = -0.09f;
 			Vector3 characterhp = GameObject.Find("characterinfo").transform.position;
 			// Sets an absolute height rather than moving by 0.09, so repeated calls leave it at
 			// -0.09.
-			characterhp.y = trans;
+			characterhp.y = -0.09f;
 			GameObject.Find("characterinfo").transform.position = characterhp;		
 			
 			// waiting for next attack

@@ -61,10 +61,9 @@ public class ButtonConfirm : MonoBehaviour
 				ParentPopUp.SetActive(false);
 				if(sliderbox != null) {
 					// The slider is set to y -0.34 here and again below.
-					float i = -0.34f;
-					Vector3 q = sliderbox.transform.position;
-					q.y = i;
-					sliderbox.transform.position = q;
+					Vector3 position = sliderbox.transform.position;
+					position.y = -0.34f;
+					sliderbox.transform.position = position;
 				}
 			}
 			else {
@@ -81,16 +80,14 @@ public class ButtonConfirm : MonoBehaviour
 		// The button row and slider are put back on every press, even when locked is false. This
 		// undoes the moves the popup opener made.
 		if(AllButtons != null) {
-			int k = 0;
-			Vector3 m = AllButtons.transform.position;
-			m.x = k;
-			AllButtons.transform.position = m;
+			Vector3 position = AllButtons.transform.position;
+			position.x = 0;
+			AllButtons.transform.position = position;
 		}
 		if(sliderbox != null) {
-			float v = -0.34f;
-			Vector3 y = sliderbox.transform.position;
-			y.y = v;
-			sliderbox.transform.position = y;
+			Vector3 position = sliderbox.transform.position;
+			position.y = -0.34f;
+			sliderbox.transform.position = position;
 		}
 	}
 	

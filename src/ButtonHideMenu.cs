@@ -18,9 +18,8 @@ public class ButtonHideMenu : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		bool SkillState = true;
 		
-		if (this.guiTexture.enabled == SkillState)
+		if (this.guiTexture.enabled)
 		{
 			if (Input.touchCount > 0)	// for mobile device
 			{
@@ -76,10 +75,9 @@ public class ButtonHideMenu : MonoBehaviour
 		if (GameObject.Find("characterinfo") != null)
 		{
 			// hp down -0.09f
-			float trans = -0.09f;
 			Vector3 characterhp = GameObject.Find("characterinfo").transform.position;
 			// Same absolute height of -0.09 that ButtonAttack sets when an attack starts.
-			characterhp.y = trans;
+			characterhp.y = -0.09f;
 			GameObject.Find("characterinfo").transform.position = characterhp;		
 		}
 	}

@@ -43,10 +43,9 @@ public class ButtonPopUpScript : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator TransitionScene() {
 		if(sliderbox != null) {
-			int i = -100;
-			Vector3 k = sliderbox.transform.position;
-			k.y = i;
-			sliderbox.transform.position = k;
+			Vector3 position = sliderbox.transform.position;
+			position.y = -100;
+			sliderbox.transform.position = position;
 			Debug.Log("slider removed");
 		}
 		if(locked == true) {
@@ -58,10 +57,9 @@ public class ButtonPopUpScript : MonoBehaviour
 			if(AllButtons != null) {
 				// The button row is sent to x -100 while the popup is open. ButtonConfirm sets it
 				// back to x 0.
-				int l = -100;
-				Vector3 n = AllButtons.transform.position;
-				n.x = l;
-				AllButtons.transform.position = n;
+				Vector3 position = AllButtons.transform.position;
+				position.x = -100;
+				AllButtons.transform.position = position;
 			}
 		}
 	}

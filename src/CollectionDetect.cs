@@ -53,16 +53,12 @@ public class CollectionDetect : MonoBehaviour
         // A GameObject named exactly "xmlstorage" with a StoreData component must be present when
         // this screen starts. GameObject.Find returns the first active match by name, so a second
         // object with that name makes the choice ambiguous.
-        storedata = (StoreData)GameObject.Find("xmlstorage").GetComponent("StoreData") as StoreData;
+        storedata = GameObject.Find("xmlstorage").GetComponent("StoreData") as StoreData;
         //finds the storedata xml
-        int n;
-        // The default(int) assignment is overwritten on the next line and has no effect. Only the
-        // value 1 matters.
-        n = (int)default(int);
         // The scan starts at 1, so element 0 of GUIpos, storedata.weapon and BansheeGUI is never
         // read here. Slot numbers are 1-based and match the n values that BansheeStory handles,
         // which run from 1 to 72.
-        n = (int)1;
+        int n = 1;
         {
             //loops through all banshees and check if there is any unlocked
             //displays it on the select page
@@ -104,7 +100,7 @@ public class CollectionDetect : MonoBehaviour
             storedata.Save();
             // Start returns IEnumerator, so Unity runs it as a coroutine, and this yield delays
             // only the popup. The slot textures above are already applied before the wait begins.
-            yield return new WaitForSeconds((float)2);
+            yield return new WaitForSeconds(2);
             // The popup is only ever activated here, never deactivated. Closing it is left to
             // whatever is attached to PopUpGrats.
             PopUpGrats.SetActive((bool)true);

@@ -31,8 +31,7 @@ public class LevelCounter : MonoBehaviour
         this.Power[2] = 20;
         this.Power[3] = 30;
         this.Power[4] = 40;
-        var i = default(int);
-        i = 1;
+        var i = 1;
         while (i < this.Level.Length)
         {
             if (this.CurrentExp >= this.ExpValue[5])

@@ -22,8 +22,7 @@ public class Raycast : MonoBehaviour
             this.cooldown -= Time.deltaTime;
         if (!(this.changeCooldown <= 0))
             this.changeCooldown -= Time.deltaTime;
-        var
-        ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        var ray = Camera.main.ScreenPointToRay(Input.mousePosition);
         if (Physics.Raycast(ray, out this.hit))
         {
             this.moveThis.transform.position = this.hit.point;

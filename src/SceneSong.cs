@@ -20,9 +20,9 @@ public class SceneSong : MonoBehaviour
 
 		Debug.Log("Start the music");
 		yield return new WaitForSeconds(3f);
-		this.SongNumber = UnityEngine.Random.Range((int)0, this.SoundClip.Length);
+		this.SongNumber = UnityEngine.Random.Range(0, this.SoundClip.Length);
 		// Sets the global listener volume, which affects every audio source in the scene.
-		AudioListener.volume = (float)1;
+		AudioListener.volume = 1;
 		this.gameObject.audio.clip = this.SoundClip[this.SongNumber];
 		this.gameObject.audio.Play();
 		Debug.Log("Start the music2");

@@ -45,53 +45,45 @@ public class TranslateAsset : MonoBehaviour
 		if(moveup == true) {
 			// Up adds scrollspeed and clamps to maxlimit. With y 1.98, step 0.05 and maxlimit 2.0,
 			// y becomes 2.0, not 2.03.
-			float v = MoveAsset.transform.position.y + scrollspeed;
-			Vector3 l = MoveAsset.transform.position;
-			l.y = v;
-			MoveAsset.transform.position = l;
+			Vector3 position = MoveAsset.transform.position;
+			position.y = MoveAsset.transform.position.y + scrollspeed;
+			MoveAsset.transform.position = position;
 			if(!(MoveAsset.transform.position.y < maxlimit)) {
-				float u = maxlimit;
-				Vector3 s = MoveAsset.transform.position;
-				s.y = u;
-				MoveAsset.transform.position = s;
+				Vector3 clamped = MoveAsset.transform.position;
+				clamped.y = maxlimit;
+				MoveAsset.transform.position = clamped;
 			}
 		}
 		else if(movedown == true) {
-			float p = MoveAsset.transform.position.y - scrollspeed;
-			Vector3 m = MoveAsset.transform.position;
-			m.y = p;
-			MoveAsset.transform.position = m;
+			Vector3 position = MoveAsset.transform.position;
+			position.y = MoveAsset.transform.position.y - scrollspeed;
+			MoveAsset.transform.position = position;
 			if(!(MoveAsset.transform.position.y > minlimit)) {
-				float n = minlimit;
-				Vector3 r = MoveAsset.transform.position;
-				r.y = n;
-				MoveAsset.transform.position = r;
+				Vector3 clamped = MoveAsset.transform.position;
+				clamped.y = minlimit;
+				MoveAsset.transform.position = clamped;
 			}
 		}
 		// The x axis uses the same maxlimit and minlimit as y, so one pair of limits serves both
 		// axes.
 		if(moveleft == true) {
-			float k = MoveAsset.transform.position.x + scrollspeed;
-			Vector3 g = MoveAsset.transform.position;
-			g.x = k;
-			MoveAsset.transform.position = g;
+			Vector3 position = MoveAsset.transform.position;
+			position.x = MoveAsset.transform.position.x + scrollspeed;
+			MoveAsset.transform.position = position;
 			if(!(MoveAsset.transform.position.x < maxlimit)) {
-				float i = maxlimit;
-				Vector3 h = MoveAsset.transform.position;
-				h.x = i;
-				MoveAsset.transform.position = h;
+				Vector3 clamped = MoveAsset.transform.position;
+				clamped.x = maxlimit;
+				MoveAsset.transform.position = clamped;
 			}
 		}
 		else if(moveright == true) {
-			float t = MoveAsset.transform.position.x - scrollspeed;
-			Vector3 q = MoveAsset.transform.position;
-			q.x = t;
-			MoveAsset.transform.position = q;
+			Vector3 position = MoveAsset.transform.position;
+			position.x = MoveAsset.transform.position.x - scrollspeed;
+			MoveAsset.transform.position = position;
 			if(!(MoveAsset.transform.position.x > minlimit)) {
-				float u = minlimit;
-				Vector3 v = MoveAsset.transform.position;
-				v.x = u;
-				MoveAsset.transform.position = v;
+				Vector3 clamped = MoveAsset.transform.position;
+				clamped.x = minlimit;
+				MoveAsset.transform.position = clamped;
 			}
 		}
 	}
