@@ -80,8 +80,7 @@ public class ButtonSave : MonoBehaviour
                         // A slot counts as filled only when SlotTotal is exactly 1; zero or any
                         // other value shows the warning.
                         if (slotequip.SlotTotal != 1){
-                                var tempparentpopup = ParentPopUp;
-                                tempparentpopup.SetActive(false);
+                                ParentPopUp.SetActive(false);
                                 
                                 SlotNoWeapon();
                                 return;
@@ -133,12 +132,10 @@ public class ButtonSave : MonoBehaviour
                         
                         // Runs after LoadLevel is called; the popup is hidden only if this object
                         // still exists at that point.
-                        var tempparentpopup = ParentPopUp;
-                        tempparentpopup.SetActive(false);
+                        ParentPopUp.SetActive(false);
                 }
                 else{
-                        var tempparentpopup2 = ParentPopUp;
-                        tempparentpopup2.SetActive(false);
+                        ParentPopUp.SetActive(false);
                         
                         print("cancel button, not save button");
                 }

@@ -45,9 +45,8 @@ public class RollButton : MonoBehaviour
 	{
 		dice.SetActive(false);
 		// Parks the hidden dice at x = 100, the same spot doneRoll returns it to.
-		var hiddenX = 100.0f;
 		var dicePosition = dice.transform.position;
-		dicePosition.x = hiddenX;
+		dicePosition.x = 100;
 		dice.transform.position = dicePosition;
 		chacards = GameObject.Find("ChaCards");
 		shaker = GameObject.Find("CameraShaker");
@@ -294,9 +293,8 @@ public class RollButton : MonoBehaviour
 			Debug.Log("release locked card");
 		}
 		CardClick.ultimatelock = false;
-		var hiddenX = 100.0f;
 		var dicePosition = dice.transform.position;
-		dicePosition.x = hiddenX;
+		dicePosition.x = 100;
 		dice.transform.position = dicePosition;
 	}
 	

@@ -82,14 +82,12 @@ void OnGUI()
 
 public void BackToStartPos () 
 {
-// This local shadows the field, so the door is moved to CloseLocation on its moving axis, in local
-// space as Update clamps it, and the fields stay unchanged.
-float OpenLocation = CloseLocation;
+// The door is moved to CloseLocation on its moving axis, in local space as Update clamps it.
 				Vector3 position = gameObject.transform.localPosition;
 				if(xdirection)
-				position.x = OpenLocation;
+				position.x = CloseLocation;
 				if(ydirection)
-				position.y = OpenLocation;
+				position.y = CloseLocation;
 				gameObject.transform.localPosition = position;
 	Active = false;
 }

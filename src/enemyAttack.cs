@@ -9,7 +9,7 @@ private TransAsset transasset2 ;
 private TransAsset transasset3 ;
 private CardClick cardclick ;
 private ChaStats chastats ;
-private CameraShake textshake ;
+private CameraShake camerashake ;
 private CountingExp countingexp ;
 private StoreData storedata ;
 
@@ -98,7 +98,7 @@ BossGold = chastats.BossGold[bossID];
 
 bosstext = GameObject.Find("healthbar_text_04enemy");
 textdamage = GameObject.Find("Text_Damage");
-textshake = GameObject.Find("CameraShaker").GetComponent<CameraShake>();
+camerashake = GameObject.Find("CameraShaker").GetComponent<CameraShake>();
 indicator = GameObject.Find("indicator");
 
 defaultHitPoints = BossHealth;
@@ -540,7 +540,7 @@ public IEnumerator damagecard()
 		Debug.Log("BossSUPERattack");
 	}
 	
-	textshake.ShakeHigh();
+	camerashake.ShakeHigh();
 
 	yield return new WaitForSeconds(1);
 	goingback = true;
