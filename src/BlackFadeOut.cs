@@ -2,8 +2,6 @@ using System;
 
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class BlackFadeOut : MonoBehaviour
 {
@@ -43,7 +41,6 @@ public class BlackFadeOut : MonoBehaviour
                     this.gameObject.SetActive(false);
             }
         }
-        return;
     }
     
     public virtual void Main()

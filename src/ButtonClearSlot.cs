@@ -11,9 +11,6 @@ public class ButtonClearSlot : MonoBehaviour
 	public bool EnableSave;
 	public GameObject ParentPopUp;
 	public string[] slotname;
-	public ButtonClearSlot() {
-	}
-	
 	/// <summary>
 	/// Both lookups need the scene objects "boardtouch" and "xmlstorage". Start fails if either is
 	/// missing.

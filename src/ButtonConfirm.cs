@@ -16,9 +16,6 @@ public class ButtonConfirm : MonoBehaviour
 	public GameObject AllButtons;
 	public GameObject sliderbox;
 	public bool ClearPopUp;
-	public ButtonConfirm() {
-	}
-	
 	/// <summary>
 	/// With ClearPopUp set, the button is forced active and nextdetect stays unset. This also
 	/// happens when StageSelectUse is set.

@@ -11,9 +11,6 @@ public class ButtonGeneric : MonoBehaviour
 	public bool EnableSave;
 	public GameObject ParentPopUp;
 	public string[] slotname;
-	public ButtonGeneric() {
-	}
-	
 	public virtual void Start() {
 		nextdetect = (GameObject.Find("boardtouch").GetComponent("NextDetect") as NextDetect);
 		storedata = (GameObject.Find("xmlstorage").GetComponent("StoreData") as StoreData);

@@ -14,9 +14,6 @@ public class ButtonPopUpScript : MonoBehaviour
 	public GameObject AllButtons;
 	public GameObject sliderbox;
 	public bool batchlock;
-	public ButtonPopUpScript() {
-	}
-	
 	public virtual void Start() {
 		nextdetect = (GameObject.Find("boardtouch").GetComponent("NextDetect") as NextDetect);
 	}

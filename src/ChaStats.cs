@@ -46,13 +46,6 @@ public class ChaStats : MonoBehaviour
     public string[] BossName;
 
     /// <summary>
-    /// Left empty on purpose: Unity creates MonoBehaviours itself, and all setup is done in Awake.
-    /// </summary>
-    public ChaStats()
-    {
-    }
-
-    /// <summary>
     /// Builds every table from scratch. It must run before any other script reads these arrays;
     /// until then every field holds its serialized or default value. Each call allocates fresh
     /// arrays, so references taken before the call go on pointing at the old ones.

@@ -1,15 +1,9 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class LevelCounter : MonoBehaviour
 {
-    public LevelCounter()
-    {
-    }
-    
     public virtual void Start()
     {
         this.Level = new int[5];
@@ -43,7 +37,6 @@ public class LevelCounter : MonoBehaviour
             }
             i++;
         }
-        return;
     }
     
     public virtual void Update()

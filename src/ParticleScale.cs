@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class ParticleScale : MonoBehaviour
 {
@@ -20,7 +18,6 @@ public class ParticleScale : MonoBehaviour
             emitter.angularVelocity = emitter.angularVelocity * this.particleScale;
             emitter.rndAngularVelocity = emitter.rndAngularVelocity * this.particleScale;
         }
-        return;
     }
     
     public ParticleScale()

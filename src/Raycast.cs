@@ -1,19 +1,12 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class Raycast : MonoBehaviour
 {
-    public Raycast()
-    {
-    }
-    
     public virtual void Start()
     {
         this.writeThis.text = this.selected.ToString();
-        return;
     }
     
     public virtual void Update()
@@ -56,7 +49,6 @@ public class Raycast : MonoBehaviour
             this.writeThis.text = this.selected.ToString();
             this.changeCooldown = 0.1f;
         }
-        return;
     }
     
     public virtual void Main()

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class TransDoorScript : MonoBehaviour
 {
@@ -28,12 +26,11 @@ public class TransDoorScript : MonoBehaviour
     public virtual void ResetTime()
     {
         this.startTime = this.doorInterval + Time.time;
-        return;
     }
     
     public virtual bool IsTimeUp()
     {
-        return ((this.startTime - Time.time >= 0 ? 0 : 1)) != 0;
+        return this.startTime - Time.time < 0;
     }
     
     public virtual void CloseDoor()
@@ -43,7 +40,6 @@ public class TransDoorScript : MonoBehaviour
         this.DoorOpen = false;
         if (!this.mutesound)
             AudioSource.PlayClipAtPoint(this.doorclosesound, this.transform.position);
-        return;
     }
     
     public virtual void OpenDoor()
@@ -53,7 +49,6 @@ public class TransDoorScript : MonoBehaviour
         this.DoorOpen = true;
         if (!this.mutesound)
             AudioSource.PlayClipAtPoint(this.dooropensound, this.transform.position);
-        return;
     }
     
     public virtual void Update()
@@ -151,7 +146,6 @@ public class TransDoorScript : MonoBehaviour
                 this.gameObject.transform.localPosition = newPosition;
             }
         }
-        return;
     }
     
     public virtual void Main()

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class activateWithDelay : MonoBehaviour
 {
@@ -11,7 +9,6 @@ public class activateWithDelay : MonoBehaviour
         this.delayTime += Time.deltaTime;
         if (!(this.delayTime <= this.delay))
             this.activateThis.SetActive(true);
-        return;
     }
     
     public activateWithDelay()

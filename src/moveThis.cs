@@ -1,15 +1,12 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class moveThis : MonoBehaviour
 {
     public virtual void Update()
     {
         this.transform.Translate(new Vector3(this.translationSpeedX, this.translationSpeedY, this.translationSpeedZ) * Time.deltaTime);
-        return;
     }
     
     public moveThis()

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class moveThisAdvanced : MonoBehaviour
 {
@@ -14,7 +12,6 @@ public class moveThisAdvanced : MonoBehaviour
         this.translationSpeedX += this.translationSpeedXRnd * UnityEngine.Random.value - this.translationSpeedXRnd / 2;
         this.translationSpeedY += this.translationSpeedYRnd * UnityEngine.Random.value - this.translationSpeedYRnd / 2;
         this.translationSpeedZ += this.translationSpeedZRnd * UnityEngine.Random.value - this.translationSpeedZRnd / 2;
-        return;
     }
     
     public virtual void Update()
@@ -38,7 +35,6 @@ public class moveThisAdvanced : MonoBehaviour
         this.transform.Translate(new Vector3(this.translationSpeedX, this.translationSpeedY, this.translationSpeedZ) * Time.deltaTime);
         this.gravityAdd += this.gravity * Time.deltaTime;
         this.transform.Translate(new Vector3(0, this.gravityAdd, 0) * Time.deltaTime, Space.World);
-        return;
     }
     
     public moveThisAdvanced()

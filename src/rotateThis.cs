@@ -1,15 +1,12 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class rotateThis : MonoBehaviour
 {
     public virtual void Update()
     {
         this.transform.Rotate(new Vector3(this.rotationSpeedX, this.rotationSpeedY, this.rotationSpeedZ) * Time.deltaTime);
-        return;
     }
     
     public rotateThis()

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 
-#pragma warning disable 168
-#pragma warning disable 219
 [Serializable]
 public class scaleThisTimed : MonoBehaviour
 {
@@ -14,11 +12,6 @@ public class scaleThisTimed : MonoBehaviour
         var t = this.timer - this.delayBeforeBegin;
         var grown = t < this.scaleUpTime ? t / this.scaleUpTime : (t < this.scaleUpTime + this.remainScaled ? 1 : 1 - (t - this.scaleUpTime - this.remainScaled) / this.scaleDownTime);
         this.transform.localScale = this.startScale * (1 + (this.scale - 1) * Mathf.Clamp(grown, 0, 1));
-        return;
-    }
-    
-    public scaleThisTimed()
-    {
     }
     
     public virtual void Main()
