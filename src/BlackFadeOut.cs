@@ -19,7 +19,7 @@ public class BlackFadeOut : MonoBehaviour
     public virtual void Update()
     {
         this.timer -= Time.deltaTime;
-        if (!(this.timer > 0))
+        if (this.timer <= 0)
         {
             this.timer = 0;
             if (this.fadeblack)
@@ -28,7 +28,7 @@ public class BlackFadeOut : MonoBehaviour
                 var fadeInColor = this.gameObject.guiTexture.color;
                 fadeInColor.a = white;
                 this.gameObject.guiTexture.color = fadeInColor;
-                if (!(this.gameObject.guiTexture.color.a < 1))
+                if (this.gameObject.guiTexture.color.a >= 1)
                     this.gameObject.SetActive(false);
             }
             if (this.fadewhite)
@@ -37,7 +37,7 @@ public class BlackFadeOut : MonoBehaviour
                 var fadeOutColor = this.gameObject.guiTexture.color;
                 fadeOutColor.a = white2;
                 this.gameObject.guiTexture.color = fadeOutColor;
-                if (!(this.gameObject.guiTexture.color.a > 0))
+                if (this.gameObject.guiTexture.color.a <= 0)
                     this.gameObject.SetActive(false);
             }
         }

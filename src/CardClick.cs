@@ -983,9 +983,7 @@ public class CardClick : MonoBehaviour
 			Vector3 position = cardcharacter.transform.position;
 			position.x = cardcharacter.transform.position.x - 30f * Time.deltaTime;
 			cardcharacter.transform.position = position;
-			// This is a negated comparison rather than <=, so it still stops when the comparison
-			// is false.
-			if (!(cardcharacter.transform.position.x > attackposition.transform.position.x))
+			if (cardcharacter.transform.position.x <= attackposition.transform.position.x)
 			{
 				goingfront = false;
 				GameObject clone = UnityEngine.Object.Instantiate(moveparticle, attackposition.transform.position, attackposition.transform.rotation) as GameObject;
@@ -998,7 +996,7 @@ public class CardClick : MonoBehaviour
 			Vector3 position2 = cardcharacter.transform.position;
 			position2.x = cardcharacter.transform.position.x + 30f * Time.deltaTime;
 			cardcharacter.transform.position = position2;
-			if (!(cardcharacter.transform.position.x < initialposition.transform.position.x))
+			if (cardcharacter.transform.position.x >= initialposition.transform.position.x)
 			{
 				goingback = false;
 				GameObject clone = UnityEngine.Object.Instantiate(moveparticle, initialposition.transform.position, initialposition.transform.rotation) as GameObject;

@@ -34,7 +34,7 @@ public class SetValue : MonoBehaviour {
 		number = number / 10000 * 100;
 		// Ranges are checked in tier order with inclusive ends, so overlapping ranges go to the
 		// earlier tier; a number outside all four ranges shows no monster.
-		if (!(number < Beginnermin) && !(number > Beginnermax)) {
+		if (number >= Beginnermin && number <= Beginnermax) {
 			// Range with int arguments excludes the upper bound, giving indices 1..10; Monster
 			// needs at least 41 entries for the Legend tier.
 			Beginner = UnityEngine.Random.Range(1, 11);
@@ -42,19 +42,19 @@ public class SetValue : MonoBehaviour {
 			Debug.Log("Beginner " + Beginner);
 			yield break;
 		}
-		if (!(number < Normalmin) && !(number > Normalmax)) {
+		if (number >= Normalmin && number <= Normalmax) {
 			Normal = UnityEngine.Random.Range(11, 21);
 			Monster[Normal].SetActive(true);
 			Debug.Log("Normal " + Normal);
 			yield break;
 		}
-		if (!(number < Expertmin) && !(number > Expertmax)) {
+		if (number >= Expertmin && number <= Expertmax) {
 			Expert = UnityEngine.Random.Range(21, 31);
 			Monster[Expert].SetActive(true);
 			Debug.Log("Expert " + Expert);
 			yield break;
 		}
-		if (!(number < Legendmin) && !(number > Legendmax)) {
+		if (number >= Legendmin && number <= Legendmax) {
 			Legend = UnityEngine.Random.Range(31, 41);
 			Monster[Legend].SetActive(true);
 			Debug.Log("Legend " + Legend);

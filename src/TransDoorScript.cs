@@ -67,14 +67,14 @@ public class TransDoorScript : MonoBehaviour
             {
                 newPosition = this.gameObject.transform.localPosition;
                 newPosition.x = newPosition.x + this.DoorOpenSpeed * this.Direction;
-                if (this.Direction == 1 && !(newPosition.x <= this.OpenLocation))
+                if (this.Direction == 1 && newPosition.x > this.OpenLocation)
                 {
                     newPosition.x = this.OpenLocation;
                     this.Active = false;
                 }
                 else
                 {
-                    if (this.Direction == -1 && !(newPosition.x >= this.OpenLocation))
+                    if (this.Direction == -1 && newPosition.x < this.OpenLocation)
                     {
                         newPosition.x = this.OpenLocation;
                         this.Active = false;
@@ -87,14 +87,14 @@ public class TransDoorScript : MonoBehaviour
             {
                 newPosition = this.gameObject.transform.localPosition;
                 newPosition.x = newPosition.x - this.DoorCloseSpeed * this.Direction;
-                if (this.Direction == 1 && !(newPosition.x >= this.CloseLocation))
+                if (this.Direction == 1 && newPosition.x < this.CloseLocation)
                 {
                     newPosition.x = this.CloseLocation;
                     this.Active = false;
                 }
                 else
                 {
-                    if (this.Direction == -1 && !(newPosition.x <= this.CloseLocation))
+                    if (this.Direction == -1 && newPosition.x > this.CloseLocation)
                     {
                         newPosition.x = this.CloseLocation;
                         this.Active = false;
@@ -110,14 +110,14 @@ public class TransDoorScript : MonoBehaviour
             {
                 newPosition = this.gameObject.transform.localPosition;
                 newPosition.y = newPosition.y + this.DoorOpenSpeed * this.Direction;
-                if (this.Direction == 1 && !(newPosition.y <= this.OpenLocation))
+                if (this.Direction == 1 && newPosition.y > this.OpenLocation)
                 {
                     newPosition.y = this.OpenLocation;
                     this.Active = false;
                 }
                 else
                 {
-                    if (this.Direction == -1 && !(newPosition.y >= this.OpenLocation))
+                    if (this.Direction == -1 && newPosition.y < this.OpenLocation)
                     {
                         newPosition.y = this.OpenLocation;
                         this.Active = false;
@@ -130,14 +130,14 @@ public class TransDoorScript : MonoBehaviour
             {
                 newPosition = this.gameObject.transform.localPosition;
                 newPosition.y = newPosition.y - this.DoorCloseSpeed * this.Direction;
-                if (this.Direction == 1 && !(newPosition.y >= this.CloseLocation))
+                if (this.Direction == 1 && newPosition.y < this.CloseLocation)
                 {
                     newPosition.y = this.CloseLocation;
                     this.Active = false;
                 }
                 else
                 {
-                    if (this.Direction == -1 && !(newPosition.y <= this.CloseLocation))
+                    if (this.Direction == -1 && newPosition.y > this.CloseLocation)
                     {
                         newPosition.y = this.CloseLocation;
                         this.Active = false;

@@ -48,7 +48,7 @@ public class TranslateAsset : MonoBehaviour
 			Vector3 position = MoveAsset.transform.position;
 			position.y = MoveAsset.transform.position.y + scrollspeed;
 			MoveAsset.transform.position = position;
-			if(!(MoveAsset.transform.position.y < maxlimit)) {
+			if(MoveAsset.transform.position.y >= maxlimit) {
 				Vector3 clamped = MoveAsset.transform.position;
 				clamped.y = maxlimit;
 				MoveAsset.transform.position = clamped;
@@ -58,7 +58,7 @@ public class TranslateAsset : MonoBehaviour
 			Vector3 position = MoveAsset.transform.position;
 			position.y = MoveAsset.transform.position.y - scrollspeed;
 			MoveAsset.transform.position = position;
-			if(!(MoveAsset.transform.position.y > minlimit)) {
+			if(MoveAsset.transform.position.y <= minlimit) {
 				Vector3 clamped = MoveAsset.transform.position;
 				clamped.y = minlimit;
 				MoveAsset.transform.position = clamped;
@@ -70,7 +70,7 @@ public class TranslateAsset : MonoBehaviour
 			Vector3 position = MoveAsset.transform.position;
 			position.x = MoveAsset.transform.position.x + scrollspeed;
 			MoveAsset.transform.position = position;
-			if(!(MoveAsset.transform.position.x < maxlimit)) {
+			if(MoveAsset.transform.position.x >= maxlimit) {
 				Vector3 clamped = MoveAsset.transform.position;
 				clamped.x = maxlimit;
 				MoveAsset.transform.position = clamped;
@@ -80,7 +80,7 @@ public class TranslateAsset : MonoBehaviour
 			Vector3 position = MoveAsset.transform.position;
 			position.x = MoveAsset.transform.position.x - scrollspeed;
 			MoveAsset.transform.position = position;
-			if(!(MoveAsset.transform.position.x > minlimit)) {
+			if(MoveAsset.transform.position.x <= minlimit) {
 				Vector3 clamped = MoveAsset.transform.position;
 				clamped.x = minlimit;
 				MoveAsset.transform.position = clamped;

@@ -7,7 +7,7 @@ public class activateWithDelay : MonoBehaviour
     public virtual void Update()
     {
         this.delayTime += Time.deltaTime;
-        if (!(this.delayTime <= this.delay))
+        if (this.delayTime > this.delay)
             this.activateThis.SetActive(true);
     }
     

@@ -16,11 +16,11 @@ public class moveThisAdvanced : MonoBehaviour
     
     public virtual void Update()
     {
-        if (!(Mathf.Abs(this.translationSpeedX) >= this.speedTreshold))
+        if (Mathf.Abs(this.translationSpeedX) < this.speedTreshold)
             this.translationSpeedX = 0;
-        if (!(Mathf.Abs(this.translationSpeedY) >= this.speedTreshold))
+        if (Mathf.Abs(this.translationSpeedY) < this.speedTreshold)
             this.translationSpeedY = 0;
-        if (!(Mathf.Abs(this.translationSpeedZ) >= this.speedTreshold))
+        if (Mathf.Abs(this.translationSpeedZ) < this.speedTreshold)
             this.translationSpeedZ = 0;
         this.translationSpeedX += Time.deltaTime * this.forceX;
         this.translationSpeedY += Time.deltaTime * this.forceY;
