@@ -134,10 +134,9 @@ public class ConvoCard : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update () {
-		var trues = true;
 		// Only touches that begin on this card's texture while it is visible advance it; lockdelay
 		// drops taps within 0.25 seconds of the last one.
-		if (guiTexture.enabled == trues && Input.touchCount > 0) {
+		if (guiTexture.enabled && Input.touchCount > 0) {
 			var i= 0;
 			while (i < Input.touchCount) {
 				var aTouch = Input.GetTouch(i);

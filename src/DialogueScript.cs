@@ -1145,14 +1145,14 @@ public class DialogueScript : MonoBehaviour {
 	/// </summary>
 	public virtual void Update () {
 		if (guiTexture.enabled && Input.touchCount > 0) {
-			int a = 0;
+			int i = 0;
 			// Every touch that begins in the same frame is checked. lockdelay stops a second touch
 			// in the same frame from moving on twice, because SendInfo sets it before its first
 			// wait.
-			for (; a < Input.touchCount; a++) {
-				Touch t1 = Input.GetTouch(a);
-				if (t1.phase == TouchPhase.Began) {
-					if (guiTexture.HitTest(t1.position)) {
+			for (; i < Input.touchCount; i++) {
+				Touch touch = Input.GetTouch(i);
+				if (touch.phase == TouchPhase.Began) {
+					if (guiTexture.HitTest(touch.position)) {
 						// lockdelay is true for 0.25 seconds after each line is shown. Taps during
 						// that time are dropped, so one tap cannot skip several lines.
 						if (!lockdelay) {
